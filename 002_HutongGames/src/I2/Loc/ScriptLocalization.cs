@@ -303,5 +303,130 @@ namespace I2.Loc
 		public static string QuestLongDescription503 {get{ return Get ("QuestLongDescription503", true, 0, true, false, null, null); } }
 		public static string QuestLongDescription504 {get{ return Get ("QuestLongDescription504", true, 0, true, false, null, null); } }
 		public static string QuestLongDescription505 {get{ return Get ("QuestLongDescription505", true, 0, true, false, null, null); } }
+
+		/// <summary>
+		/// The term's text in the current language (or overrideLanguage), through LocalizationManager;
+		/// an unknown term gives an empty string. The game defines no localization parameters, so
+		/// applyParameters and localParametersRoot change nothing.
+		/// </summary>
+		public static string Get(string Term, bool FixForRTL = true, int maxLineLengthForRTL = 0, bool ignoreRTLnumbers = true, bool applyParameters = false, UnityEngine.GameObject localParametersRoot = null, string overrideLanguage = null)
+		{
+			return LocalizationManager.GetTranslation(Term, FixForRTL, maxLineLengthForRTL, ignoreRTLnumbers, overrideLanguage);
+		}
+
+		public static string ActionNotCompleted {get{ return Get ("ActionNotCompleted", true, 0, true, false, null, null); } }
+		public static string AllianceEventsContent {get{ return Get ("AllianceEventsContent", true, 0, true, false, null, null); } }
+		public static string AlliancePoints {get{ return Get ("AlliancePoints", true, 0, true, false, null, null); } }
+		public static string AlliancePointsText {get{ return Get ("AlliancePointsText", true, 0, true, false, null, null); } }
+		public static string AssignTitleConfirmationText {get{ return Get ("AssignTitleConfirmationText", true, 0, true, false, null, null); } }
+		public static string AssignTitleConfirmationTitle {get{ return Get ("AssignTitleConfirmationTitle", true, 0, true, false, null, null); } }
+		public static string BarracksBuildingLongDescription {get{ return Get ("BarracksBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string BarracksBuildingName {get{ return Get ("BarracksBuildingName", true, 0, true, false, null, null); } }
+		public static string BookmarkLabelAll {get{ return Get ("BookmarkLabelAll", true, 0, true, false, null, null); } }
+		public static string BookmarkSlots {get{ return Get ("BookmarkSlots", true, 0, true, false, null, null); } }
+		public static string BookOfWar {get{ return Get ("BookOfWar", true, 0, true, false, null, null); } }
+		public static string BuyAndUse {get{ return Get ("BuyAndUse", true, 0, true, false, null, null); } }
+		public static string CastleBuildingLongDescription {get{ return Get ("CastleBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string CastleBuildingName {get{ return Get ("CastleBuildingName", true, 0, true, false, null, null); } }
+		public static string ConfirmationGetItemTitle {get{ return Get ("ConfirmationGetItemTitle", true, 0, true, false, null, null); } }
+		public static string ConnectedSuccesfulInfo1 {get{ return Get ("ConnectedSuccesfulInfo1", true, 0, true, false, null, null); } }
+		public static string ConnectToGoogleOtherAccountDescription {get{ return Get ("ConnectToGoogleOtherAccountDescription", true, 0, true, false, null, null); } }
+		public static string EmbassyBuildingLongDescription {get{ return Get ("EmbassyBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string EmbassyBuildingName {get{ return Get ("EmbassyBuildingName", true, 0, true, false, null, null); } }
+		public static string EndsIn {get{ return Get ("EndsIn", true, 0, true, false, null, null); } }
+		public static string EquipHeroPresetItem {get{ return Get ("EquipHeroPresetItem", true, 0, true, false, null, null); } }
+		public static string EquipHeroPresetItemDescription {get{ return Get ("EquipHeroPresetItemDescription", true, 0, true, false, null, null); } }
+		public static string EquipmentUpgradeInProgressPopupDescription {get{ return Get ("EquipmentUpgradeInProgressPopupDescription", true, 0, true, false, null, null); } }
+		public static string EquipmentUpgradeInProgressPopupTitle {get{ return Get ("EquipmentUpgradeInProgressPopupTitle", true, 0, true, false, null, null); } }
+		public static string EquipmentUpgradeProcessBar {get{ return Get ("EquipmentUpgradeProcessBar", true, 0, true, false, null, null); } }
+		public static string EventLeaders {get{ return Get ("EventLeaders", true, 0, true, false, null, null); } }
+		public static string FailedConnectedGooglePlay {get{ return Get ("FailedConnectedGooglePlay", true, 0, true, false, null, null); } }
+		public static string FarmBuildingLongDescription {get{ return Get ("FarmBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string FarmBuildingName {get{ return Get ("FarmBuildingName", true, 0, true, false, null, null); } }
+		public static string Flags {get{ return Get ("Flags", true, 0, true, false, null, null); } }
+		public static string FlagsAvailable {get{ return Get ("FlagsAvailable", true, 0, true, false, null, null); } }
+		public static string FlagsEventFinished {get{ return Get ("FlagsEventFinished", true, 0, true, false, null, null); } }
+		public static string FlagsEventTabMyFlagsSectionInfo {get{ return Get ("FlagsEventTabMyFlagsSectionInfo", true, 0, true, false, null, null); } }
+		public static string FlagsEventTabPrizesInfo {get{ return Get ("FlagsEventTabPrizesInfo", true, 0, true, false, null, null); } }
+		public static string FlagsEventTabTop100Losers {get{ return Get ("FlagsEventTabTop100Losers", true, 0, true, false, null, null); } }
+		public static string FlagsEventTabTop100Winners {get{ return Get ("FlagsEventTabTop100Winners", true, 0, true, false, null, null); } }
+		public static string FlagsEventTabWarStatusSectionTitle {get{ return Get ("FlagsEventTabWarStatusSectionTitle", true, 0, true, false, null, null); } }
+		public static string FlagsFactionAllies {get{ return Get ("FlagsFactionAllies", true, 0, true, false, null, null); } }
+		public static string FlagsFactionAxis {get{ return Get ("FlagsFactionAxis", true, 0, true, false, null, null); } }
+		public static string FlagsRoundFinished {get{ return Get ("FlagsRoundFinished", true, 0, true, false, null, null); } }
+		public static string FlagsRounds {get{ return Get ("FlagsRounds", true, 0, true, false, null, null); } }
+		public static string FlagsStatsTabRegionsControlled {get{ return Get ("FlagsStatsTabRegionsControlled", true, 0, true, false, null, null); } }
+		public static string Free {get{ return Get ("Free", true, 0, true, false, null, null); } }
+		public static string GetItem {get{ return Get ("GetItem", true, 0, true, false, null, null); } }
+		public static string GoldMineBuildingLongDescription {get{ return Get ("GoldMineBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string GoldMineBuildingName {get{ return Get ("GoldMineBuildingName", true, 0, true, false, null, null); } }
+		public static string GoldSpendConfirmationPopupText {get{ return Get ("GoldSpendConfirmationPopupText", true, 0, true, false, null, null); } }
+		public static string GooglePlayFailToConnectfulInfo1 {get{ return Get ("GooglePlayFailToConnectfulInfo1", true, 0, true, false, null, null); } }
+		public static string GraveyardBuildingName {get{ return Get ("GraveyardBuildingName", true, 0, true, false, null, null); } }
+		public static string HallOfWarBuildingLongDescription {get{ return Get ("HallOfWarBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string HallOfWarBuildingName {get{ return Get ("HallOfWarBuildingName", true, 0, true, false, null, null); } }
+		public static string HospitalBuildingLongDescription {get{ return Get ("HospitalBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string HospitalBuildingName {get{ return Get ("HospitalBuildingName", true, 0, true, false, null, null); } }
+		public static string HouseBuildingLongDescription {get{ return Get ("HouseBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string HouseBuildingName {get{ return Get ("HouseBuildingName", true, 0, true, false, null, null); } }
+		public static string HowToScorePoints {get{ return Get ("HowToScorePoints", true, 0, true, false, null, null); } }
+		public static string IronMineBuildingLongDescription {get{ return Get ("IronMineBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string IronMineBuildingName {get{ return Get ("IronMineBuildingName", true, 0, true, false, null, null); } }
+		public static string ItemsGeneralHowManyItems {get{ return Get ("ItemsGeneralHowManyItems", true, 0, true, false, null, null); } }
+		public static string ItemsGetSelectHowManyItems {get{ return Get ("ItemsGetSelectHowManyItems", true, 0, true, false, null, null); } }
+		public static string ItemsUseSelectHowManyItems {get{ return Get ("ItemsUseSelectHowManyItems", true, 0, true, false, null, null); } }
+		public static string Kingdom {get{ return Get ("Kingdom", true, 0, true, false, null, null); } }
+		public static string KvkCombatants {get{ return Get ("KvkCombatants", true, 0, true, false, null, null); } }
+		public static string KvkGoToKingdomButton {get{ return Get ("KvkGoToKingdomButton", true, 0, true, false, null, null); } }
+		public static string Level {get{ return Get ("Level", true, 0, true, false, null, null); } }
+		public static string LordXP {get{ return Get ("LordXP", true, 0, true, false, null, null); } }
+		public static string LordXpItemMissing {get{ return Get ("LordXpItemMissing", true, 0, true, false, null, null); } }
+		public static string LumberCampBuildingLongDescription {get{ return Get ("LumberCampBuildingLongDescription", true, 0, true, false, null, null); } }
+		public static string LumberCampBuildingName {get{ return Get ("LumberCampBuildingName", true, 0, true, false, null, null); } }
+		public static string MyPoints {get{ return Get ("MyPoints", true, 0, true, false, null, null); } }
+		public static string NeedMoreGoldDescription {get{ return Get ("NeedMoreGoldDescription", true, 0, true, false, null, null); } }
+		public static string NeedMoreGoldTitle {get{ return Get ("NeedMoreGoldTitle", true, 0, true, false, null, null); } }
+		public static string NoBookmarksNotice {get{ return Get ("NoBookmarksNotice", true, 0, true, false, null, null); } }
+		public static string NoBookmarksOfThisTypeNotice {get{ return Get ("NoBookmarksOfThisTypeNotice", true, 0, true, false, null, null); } }
+		public static string NotEnoughGold {get{ return Get ("NotEnoughGold", true, 0, true, false, null, null); } }
+		public static string Notice {get{ return Get ("Notice", true, 0, true, false, null, null); } }
+		public static string playerRenameItemName {get{ return Get ("playerRenameItemName", true, 0, true, false, null, null); } }
+		public static string PleaseTryAgainLater {get{ return Get ("PleaseTryAgainLater", true, 0, true, false, null, null); } }
+		public static string PrizeReceivedReport {get{ return Get ("PrizeReceivedReport", true, 0, true, false, null, null); } }
+		public static string PrizesTooltip {get{ return Get ("PrizesTooltip", true, 0, true, false, null, null); } }
+		public static string PrizeTop100ReceivedReport {get{ return Get ("PrizeTop100ReceivedReport", true, 0, true, false, null, null); } }
+		public static string PrizeTop10ReceivedReport {get{ return Get ("PrizeTop10ReceivedReport", true, 0, true, false, null, null); } }
+		public static string RealTime {get{ return Get ("RealTime", true, 0, true, false, null, null); } }
+		public static string Research {get{ return Get ("Research", true, 0, true, false, null, null); } }
+		public static string ResearchSupplySlotNotification {get{ return Get ("ResearchSupplySlotNotification", true, 0, true, false, null, null); } }
+		public static string ResetHeroPresetItem {get{ return Get ("ResetHeroPresetItem", true, 0, true, false, null, null); } }
+		public static string ResetHeroPresetItemDescription {get{ return Get ("ResetHeroPresetItemDescription", true, 0, true, false, null, null); } }
+		public static string ResetHeroSkillTreeConfirmationDescription {get{ return Get ("ResetHeroSkillTreeConfirmationDescription", true, 0, true, false, null, null); } }
+		public static string ResetHeroSkillTreeConfirmationTitle {get{ return Get ("ResetHeroSkillTreeConfirmationTitle", true, 0, true, false, null, null); } }
+		public static string ResetMarchPresetItem {get{ return Get ("ResetMarchPresetItem", true, 0, true, false, null, null); } }
+		public static string ResetMarchPresetItemDescription {get{ return Get ("ResetMarchPresetItemDescription", true, 0, true, false, null, null); } }
+		public static string SelectAccountConnectivityInfo2 {get{ return Get ("SelectAccountConnectivityInfo2", true, 0, true, false, null, null); } }
+		public static string SelectAccountGooglePlayConfirm {get{ return Get ("SelectAccountGooglePlayConfirm", true, 0, true, false, null, null); } }
+		public static string SelectAccountGooglePlayInfo1 {get{ return Get ("SelectAccountGooglePlayInfo1", true, 0, true, false, null, null); } }
+		public static string SelectAccountMobileConfirm {get{ return Get ("SelectAccountMobileConfirm", true, 0, true, false, null, null); } }
+		public static string SelectAccountMobileGooglePlayInfo2 {get{ return Get ("SelectAccountMobileGooglePlayInfo2", true, 0, true, false, null, null); } }
+		public static string SelectAccountMobileInfo1 {get{ return Get ("SelectAccountMobileInfo1", true, 0, true, false, null, null); } }
+		public static string Stamina {get{ return Get ("Stamina", true, 0, true, false, null, null); } }
+		public static string StartsIn {get{ return Get ("StartsIn", true, 0, true, false, null, null); } }
+		public static string SuccesfulConnectedGooglePlay {get{ return Get ("SuccesfulConnectedGooglePlay", true, 0, true, false, null, null); } }
+		public static string Top10AlliancePrizesTitle {get{ return Get ("Top10AlliancePrizesTitle", true, 0, true, false, null, null); } }
+		public static string Use {get{ return Get ("Use", true, 0, true, false, null, null); } }
+		public static string Warning {get{ return Get ("Warning", true, 0, true, false, null, null); } }
+		public static string WarScrollsInformation {get{ return Get ("WarScrollsInformation", true, 0, true, false, null, null); } }
+		public static string WatchAdButton {get{ return Get ("WatchAdButton", true, 0, true, false, null, null); } }
+		public static string WatchAdDescription {get{ return Get ("WatchAdDescription", true, 0, true, false, null, null); } }
+		public static string WatchAdFreeDescription {get{ return Get ("WatchAdFreeDescription", true, 0, true, false, null, null); } }
+		public static string WatchAdFreeTitle {get{ return Get ("WatchAdFreeTitle", true, 0, true, false, null, null); } }
+		public static string WatchAdTitle {get{ return Get ("WatchAdTitle", true, 0, true, false, null, null); } }
+		public static string WinnerPrizeModalTDescription {get{ return Get ("WinnerPrizeModalTDescription", true, 0, true, false, null, null); } }
+		public static string WinnerPrizeModalTitle {get{ return Get ("WinnerPrizeModalTitle", true, 0, true, false, null, null); } }
+		public static string WonderTitleAssignedTo {get{ return Get ("WonderTitleAssignedTo", true, 0, true, false, null, null); } }
+		public static string WonderTitleError {get{ return Get ("WonderTitleError", true, 0, true, false, null, null); } }
+		public static string XpPointsAddedNotification {get{ return Get ("XpPointsAddedNotification", true, 0, true, false, null, null); } }
 	}
 }

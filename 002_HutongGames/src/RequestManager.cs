@@ -1,0 +1,70 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using SimpleJson;
+using Pomelo.DotNetClient;
+
+/// <summary>
+/// Sends every request to the game server through the network client and fills the caller's Response.
+/// </summary>
+public class RequestManager : Singleton<RequestManager>
+{
+	private PomeloClient client;
+
+	private PomeloClient Client
+	{
+		get
+		{
+			if (client == null)
+			{
+				client = new PomeloClient();
+				client.connect(() => HeartBeatHelperGO.protocol = client.protocol);
+			}
+			return client;
+		}
+	}
+
+	/// <summary>
+	/// Sends the message on the route and waits for the reply, which it puts into the response.
+	/// </summary>
+	public IEnumerator Send(string route, Dictionary<string, object> message, Response response)
+	{
+		bool answered = false;
+		Client.request(route, System.Text.Json.JsonSerializer.Serialize(message), (int code, string body) =>
+		{
+			response.Code = code;
+			response.Message = JSON.Parse(body);
+			answered = true;
+		});
+		while (!answered)
+		{
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// Sends the request and hands the reply to the callback.
+	/// </summary>
+	public void Send(string route, Dictionary<string, object> message, Action<Response> callback)
+	{
+		Response response = new Response();
+		StartCoroutine(SendAndAnswer(route, message, response, callback));
+	}
+
+	private IEnumerator SendAndAnswer(string route, Dictionary<string, object> message, Response response, Action<Response> callback)
+	{
+		yield return StartCoroutine(Send(route, message, response));
+		callback.Fire(response);
+	}
+
+	public void CheckConnectionToMasterServer(Action onFail, Action onSuccess)
+	{
+		Send("master.check", new Dictionary<string, object>(), (Response response) =>
+		{
+			if (response.Code == 200)
+				onSuccess.Fire();
+			else
+				onFail.Fire();
+		});
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The scene's modals, as GameManager holds them.
+/// </summary>
+[Serializable]
+public class UIModals
+{
+	public GameObject uiKickedFromServer;
+}
