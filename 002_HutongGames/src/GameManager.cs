@@ -13,6 +13,8 @@ public class GameManager : Singleton<GameManager>
 
 	public bool isSocialAuthenticated;
 
+	public UIScripts uiScripts;
+
 	public UIModals uiModals;
 
 	public UIWindows uiWindows;

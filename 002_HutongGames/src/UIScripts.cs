@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// The scene's UI scripts that other scripts reach through GameManager.
+/// </summary>
+[Serializable]
+public class UIScripts
+{
+}
