@@ -64,4 +64,26 @@ public class GameManager : Singleton<GameManager>
 	{
 		RequestManager.Instance.Send("account.logout", new Dictionary<string, object>(), callback);
 	}
+
+	/// <summary>
+	/// Cell subscriptions the map has confirmed while the onboarding waits for it.
+	/// </summary>
+	public static int onboardingCellsSubscriptionNr;
+
+	/// <summary>
+	/// A building is being built or upgraded, and of which type.
+	/// </summary>
+	public static bool isBuildingInProgress;
+
+	public static int isBuildingType;
+
+	/// <summary>
+	/// The city's tile objects by tile id.
+	/// </summary>
+	public static Dictionary<int, GameObject> cityTiles = new Dictionary<int, GameObject>();
+
+	/// <summary>
+	/// The main view on screen (the city or the kingdom).
+	/// </summary>
+	public static UIPanel activeView;
 }

@@ -1,0 +1,6 @@
+/// <summary>
+/// The kind of a player's queue.
+/// </summary>
+public enum QueueType
+{
+}

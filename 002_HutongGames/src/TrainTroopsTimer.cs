@@ -1,0 +1,6 @@
+/// <summary>
+/// Troops being trained.
+/// </summary>
+public class TrainTroopsTimer : QueueTimer
+{
+}
