@@ -15,6 +15,11 @@ public abstract class EngineTest : IDisposable
 		EngineLoop.Reset();
 		Server.Reset();
 		Game.Instance = new Game();
+		AccountManager.ResetData();
+		HeartBeatHelperGO.protocol = null;
+		Facebook.Unity.FB.Reset();
+		Firebase.FirebaseApp.Reset();
+		GooglePlayGames.PlayGamesPlatform.Reset();
 	}
 
 	public void Dispose()

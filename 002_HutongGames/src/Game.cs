@@ -11,4 +11,6 @@ public class Game
 	/// The server's clock less this device's; the game clock is UTC now plus this.
 	/// </summary>
 	public System.TimeSpan TimeOffset { get; set; }
+
+	public KingdomsHandler Kingdoms { get; set; } = new KingdomsHandler();
 }

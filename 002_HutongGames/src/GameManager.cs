@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using GooglePlayGames;
 using SimpleJson;
 using UnityEngine;
 
@@ -44,12 +46,15 @@ public class GameManager : Singleton<GameManager>
 			Game.Instance = new Game();
 		RequestManager.Instance.Send("connector.login", loginParams.ToMessage(), (Response response) =>
 		{
+			UnBlockUI();
 			if (response.Code != 200)
 			{
 				Debug.LogError("Sign-in refused: " + response.Code);
 				return;
 			}
 			userHasBeenKicked = false;
+			if (loginParams.Method == "email")
+				AccountManager.accountEmail = loginParams.Email;
 			Game.Instance.User = new User((JSONNode)response.Message.GetValue("user"));
 		});
 	}
@@ -63,5 +68,74 @@ public class GameManager : Singleton<GameManager>
 	public void LogOutAccount(Action<Response> callback)
 	{
 		RequestManager.Instance.Send("account.logout", new Dictionary<string, object>(), callback);
+	}
+
+	/// <summary>
+	/// Asks the server to link this game to the Google Play account; the reply names another game that account
+	/// holds, if any. Linking keeps the game that runs.
+	/// </summary>
+	public void GooglePlayLinkAccount(string id, string token, Action onFail, Action<JSONNode, bool> onSuccess)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "id", id }, { "token", token } };
+		RequestManager.Instance.Send("googlePlay.link", message, (Response response) =>
+		{
+			if (response.Code == 200)
+				onSuccess.Fire(response.Message, false);
+			else
+				onFail.Fire();
+		});
+	}
+
+	/// <summary>
+	/// Tells the server which game to keep, "mobile" or "googlePlay"; keeping the Google Play game loads it.
+	/// </summary>
+	public IEnumerator IChooseGooglePlayLinkAccount(string accountType, Action onFail, Action<bool> onSuccess)
+	{
+		Response response = new Response();
+		yield return StartCoroutine(RequestManager.Instance.Send("googlePlay.choose", new Dictionary<string, object> { { "account", accountType } }, response));
+		if (response.Code == 200)
+			onSuccess.Fire(accountType == "googlePlay");
+		else
+			onFail.Fire();
+	}
+
+	/// <summary>
+	/// Moves this device to the game of the signed-in Google Play account, which is then loaded.
+	/// </summary>
+	public IEnumerator ISwitchGooglePlayAccount(Action onFail, Action<bool> onSuccess)
+	{
+		Response response = new Response();
+		yield return StartCoroutine(RequestManager.Instance.Send("googlePlay.switch", new Dictionary<string, object> { { "id", PlayGamesPlatform.Instance.GetUserId() } }, response));
+		if (response.Code == 200)
+			onSuccess.Fire(true);
+		else
+			onFail.Fire();
+	}
+
+	public void SocialSignOut()
+	{
+		PlayGamesPlatform.Instance.SignOut();
+		isSocialAuthenticated = false;
+	}
+
+	/// <summary>
+	/// Asks the server to grant the achievements the player has completed.
+	/// </summary>
+	public void CheckCompletedAchievments()
+	{
+		StartCoroutine(RequestManager.Instance.Send("achievements.checkCompleted", new Dictionary<string, object>(), new Response()));
+	}
+
+	/// <summary>
+	/// Covers the UI with the blocker, so no touch reaches it while a request runs.
+	/// </summary>
+	public void BlockUI()
+	{
+		NGUITools.SetActive(uiComponents.uiBlocker, true);
+	}
+
+	public void UnBlockUI()
+	{
+		NGUITools.SetActive(uiComponents.uiBlocker, false);
 	}
 }

@@ -10,4 +10,6 @@ public class UIComponents
 	public GameObject highlightRecommendedQuest;
 
 	public GameObject uiModalHolder;
+
+	public GameObject uiBlocker;
 }

@@ -1,5 +1,4 @@
 using System;
-using HubWebClientConnection;
 using I2.Loc;
 using SimpleJson;
 using UnityEngine;

@@ -6,4 +6,5 @@ using System;
 [Serializable]
 public class UIScripts
 {
+	public UIMoreWindows uiMoreWindows;
 }

@@ -1,5 +1,6 @@
 // Stand-in for the game's server (not rebuilt): answers each route with the reply a test or the example set
-// (default: code 200 and an empty object) and keeps every request and packet it received.
+// (default: code 200 and an empty object), keeps every request and packet it received, and sends a heartbeat to the
+// connected clients when a test says.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -17,6 +18,8 @@ namespace GameServer
         public static readonly List<Request> Requests = new List<Request>();
 
         public static readonly List<string> Packets = new List<string>();
+
+        private static readonly List<System.Action> clients = new List<System.Action>();
 
         /// <summary>Sets the reply to a route; the last one set for a route stays until another is set.</summary>
         public static void SetReply(string route, int code, string body)
@@ -46,8 +49,22 @@ namespace GameServer
             return Requests.FindLast(r => r.Route == route);
         }
 
+        /// <summary>A client connects; it is handed each heartbeat the server sends.</summary>
+        public static void Connect(System.Action onHeartbeat)
+        {
+            clients.Add(onHeartbeat);
+        }
+
+        /// <summary>Test hook: the server sends a heartbeat to every connected client.</summary>
+        public static void SendHeartbeat()
+        {
+            foreach (System.Action client in clients.ToArray())
+                client();
+        }
+
         public static void Reset()
         {
+            clients.Clear();
             replies.Clear();
             Requests.Clear();
             Packets.Clear();

@@ -1,4 +1,4 @@
-// Stand-in for Google Play Games' PlayGamesPlatform: the signed-in player's id, set by a test (default: not signed in).
+// Stand-in for Google Play Games' PlayGamesPlatform: the signed-in player's id, set by a test (default: not signed in), and sign-out.
 namespace GooglePlayGames
 {
     public class PlayGamesPlatform
@@ -22,6 +22,11 @@ namespace GooglePlayGames
         public string GetUserId()
         {
             return userId ?? "0";
+        }
+
+        public void SignOut()
+        {
+            userId = null;
         }
 
         /// <summary>Test hook: signs a player in with this id.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for the Pomelo network client (Pomelo.DotNetClient): requests go to the game-server stand-in and are
-// answered on a later frame of the engine loop.
+// answered on a later frame of the engine loop, as are the server's heartbeats once connected.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -20,6 +20,8 @@ namespace Pomelo.DotNetClient
             EngineLoop.Schedule(0f, () =>
             {
                 protocol = new Protocol();
+                Protocol connected = protocol;
+                GameServer.Server.Connect(() => EngineLoop.Schedule(0f, connected.receiveHeartbeat));
                 onConnected?.Invoke();
             });
         }

@@ -1,4 +1,7 @@
-// Stand-in for Pomelo's Protocol: sends packets (heartbeats) to the game-server stand-in.
+// Stand-in for Pomelo's Protocol: sends packets (heartbeats) to the game-server stand-in and hands the server's
+// heartbeats to the game as the "ReceiveHeartbeat" message of the scene's active objects.
+using UnityEngine;
+
 namespace Pomelo.DotNetClient
 {
     public enum PackageType
@@ -15,6 +18,15 @@ namespace Pomelo.DotNetClient
         public void send(PackageType type, bool flag)
         {
             GameServer.Server.Packets.Add(type.ToString());
+        }
+
+        internal void receiveHeartbeat()
+        {
+            foreach (GameObject go in GameObject.All.ToArray())
+            {
+                if (go.activeInHierarchy)
+                    go.SendMessage("ReceiveHeartbeat");
+            }
         }
     }
 }

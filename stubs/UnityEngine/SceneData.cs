@@ -1,4 +1,4 @@
-// Part of the engine stand-in: fills a new component's serialized references as a loaded scene would hold them.
+// Part of the engine stand-in: fills a new component's serialized references and strings as a loaded scene would hold them.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -40,6 +40,8 @@ namespace UnityEngine
 
         private static object Make(Type type, string name, GameObject owner)
         {
+            if (type == typeof(string))
+                return string.Empty;
             if (type.IsArray)
                 return Array.CreateInstance(type.GetElementType(), 0);
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
