@@ -20,8 +20,7 @@ namespace Pomelo.DotNetClient
             EngineLoop.Schedule(0f, () =>
             {
                 protocol = new Protocol();
-                Protocol connected = protocol;
-                GameServer.Server.Connect(() => EngineLoop.Schedule(0f, connected.receiveHeartbeat));
+                GameServer.Server.Connect(() => EngineLoop.Schedule(0f, protocol.receiveHeartbeat));
                 onConnected?.Invoke();
             });
         }
