@@ -46,4 +46,6 @@ public class Game
 	{
 		return Buildings.Exists(b => b is Barracks && b.Level > 0);
 	}
+
+	public KingdomsHandler Kingdoms { get; set; } = new KingdomsHandler();
 }

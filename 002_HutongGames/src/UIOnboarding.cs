@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// A tutorial run by its PlayMaker machine; the machine's last step stores the "OnboardingCompleted" key.
+/// An onboarding tutorial; whether the player has completed the onboarding is kept in PlayerPrefs.
 /// </summary>
 public class UIOnboarding : MonoBehaviour
 {
 	public static bool IsOnboardCompleted()
 	{
-		return PlayerPrefs.HasKey("OnboardingCompleted");
+		return PlayerPrefs.GetInt("OnboardingCompleted", 0) == 1;
 	}
 }

@@ -7,4 +7,6 @@ using System;
 public class UIScripts
 {
 	public UIOnboardingHolder uiOnboardingHolder;
+
+	public UIMoreWindows uiMoreWindows;
 }
