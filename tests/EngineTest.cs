@@ -15,6 +15,7 @@ public abstract class EngineTest : IDisposable
 		EngineLoop.Reset();
 		Server.Reset();
 		Game.Instance = new Game();
+		I2.Loc.LocalizationManager.CurrentLanguage = "English";
 	}
 
 	public void Dispose()

@@ -11,4 +11,54 @@ public class Game
 	/// The server's clock less this device's; the game clock is UTC now plus this.
 	/// </summary>
 	public System.TimeSpan TimeOffset { get; set; }
+
+	public KingdomsHandler Kingdoms { get; set; } = new KingdomsHandler();
+
+	public ItemsManager Items { get; set; } = new ItemsManager();
+
+	public System.Collections.Generic.List<EquipmentItemDefinition> AvailableEquipmentItems { get; set; } = new System.Collections.Generic.List<EquipmentItemDefinition>();
+
+	public HeroEquipmentState HeroCurrentEquipment { get; set; } = new HeroEquipmentState();
+
+	/// <summary>
+	/// The most flags a player may hold in the world-domination event.
+	/// </summary>
+	public int MaxFlags { get; set; }
+
+	public System.Collections.Generic.List<GameEvent> GameEvents { get; set; } = new System.Collections.Generic.List<GameEvent>();
+
+	/// <summary>
+	/// The radius, in tiles, of the war zone around each kingdom's wonder.
+	/// </summary>
+	public float WarZoneRadius { get; set; }
+
+	/// <summary>
+	/// The 24 regions of the world-domination map, in region-number order, as RegionsInfo lays them
+	/// out; owners, points and status come later from the server.
+	/// </summary>
+	public System.Collections.Generic.List<Region> RegionsWorldDomination { get; set; } = BuildRegions();
+
+	/// <summary>
+	/// The player's resources by ResourceType number.
+	/// </summary>
+	public System.Collections.Generic.Dictionary<int, Resource> Resources { get; set; } = new System.Collections.Generic.Dictionary<int, Resource>();
+
+	/// <summary>
+	/// The player's resource of the type; one the server has not reported yet holds zero.
+	/// </summary>
+	public Resource getResource(int resourceType)
+	{
+		return Resources.GetOrInsertNew(resourceType);
+	}
+
+	private static System.Collections.Generic.List<Region> BuildRegions()
+	{
+		System.Collections.Generic.List<Region> regions = new System.Collections.Generic.List<Region>();
+		for (int number = 1; number <= RegionsInfo.regionsIds.Count; number++)
+		{
+			regions.Add(new Region(number, RegionsInfo.regionsIds[number], RegionsInfo.regionsNames[number], Faction.None,
+				RegionsInfo.regionsNeighbours[number], UnityEngine.Color.white, string.Empty, 0, 0, default(Bonuses.Type), 0));
+		}
+		return regions;
+	}
 }

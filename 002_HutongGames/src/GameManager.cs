@@ -64,4 +64,35 @@ public class GameManager : Singleton<GameManager>
 	{
 		RequestManager.Instance.Send("account.logout", new Dictionary<string, object>(), callback);
 	}
+
+	/// <summary>
+	/// Set while the prompt about holding the most flags must not show again.
+	/// </summary>
+	public bool shouldBlockMaxFlagsPrompt;
+
+	/// <summary>
+	/// Tells the server the hero now wears the equipment in the slot.
+	/// </summary>
+	public void EquipEquipment(int equipmentId, int slotId)
+	{
+		SendEquipment("equipment.equip", equipmentId, slotId);
+	}
+
+	/// <summary>
+	/// Tells the server the hero took off the equipment in the slot.
+	/// </summary>
+	public void UnequipEquipment(int equipmentId, int slotId)
+	{
+		SendEquipment("equipment.unequip", equipmentId, slotId);
+	}
+
+	private void SendEquipment(string route, int equipmentId, int slotId)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "equipmentId", equipmentId }, { "slotId", slotId } };
+		RequestManager.Instance.Send(route, message, (Response response) =>
+		{
+			if (response.Code != 200)
+				Debug.LogError(route + " refused: " + response.Code);
+		});
+	}
 }
