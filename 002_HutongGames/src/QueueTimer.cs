@@ -2,18 +2,15 @@ using SimpleJson;
 
 /// <summary>
 /// A running job of the city's queues (building, training, research, upgrades), read from the
-/// server: its id and the time left until it finishes ("finishAt", Unix milliseconds) on the game
+/// server: the time left until it finishes ("finishAt", Unix milliseconds) on the game
 /// clock.
 /// </summary>
 public abstract class QueueTimer
 {
 	protected QueueTimer(JSONNode json)
 	{
-		Id = ConvertJson.ToUInt32(json.GetValue("id"));
 		TimeLeft = Utils.GetRemainingTime(ConvertJson.ToInt64(json.GetValue("finishAt")));
 	}
-
-	public uint Id { get; set; }
 
 	public float TimeLeft { get; set; }
 
