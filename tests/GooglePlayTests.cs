@@ -89,12 +89,13 @@ public class GooglePlayTests : EngineTest
 	[Fact]
 	public void TheOtherGameOnTheAccountIsShownInTheSwitchAndConfirmViews()
 	{
+		Game.Instance.Kingdoms = new KingdomsHandler((SimpleJson.JSONArray)SimpleJson.JSON.Parse("{\"k\":[{\"id\":14,\"displayId\":9}]}").GetValue("k"));
 		UIGooglePlayModal modal = OpenModal();
 		Server.SetReply("googlePlay.link", 200, OtherGame);
 		modal.AuthenticateSucces("gp-7", "token-1");
 		EngineLoop.Run(0.5f);
 		Assert.True(modal.views.switchAccountView.activeSelf);
-		Assert.Equal("This Google Play account holds the game of Bob in kingdom 14.", modal.switchLabelDesc.text);
+		Assert.Equal("This Google Play account holds the game of Bob in kingdom 9.", modal.switchLabelDesc.text);
 
 		modal.SelectMobileAccountOnClick();
 		Assert.True(modal.views.confirmView.activeSelf);

@@ -121,7 +121,7 @@ public class OnboardingTests : EngineTest
 		Game.Instance.UserTroops = JSON.Parse("{\"1\":{\"2\":10,\"3\":50}}");
 		Assert.Equal("Next", Check(10));
 		Assert.Equal("Skip", Check(9));
-		Game.Instance.TrainTimer = new TrainTroopsTimer();
+		Game.Instance.TrainTimer = new TrainTroopsTimer(SimpleJson.JSON.Parse("{}"));
 		Assert.Equal("Free", Check(10));
 		PlayerPrefs.SetInt("OnboardingMonsterAttacked", 0);
 		Assert.Equal("Skip", Check(10));
@@ -132,9 +132,9 @@ public class OnboardingTests : EngineTest
 	/// </summary>
 	private UIQueueTimer BuildingBar(GameObject container)
 	{
-		Child<UIQueueTimer>(container, "research").QueueTimer = new UpgradeBuildingTimer { TileId = 5, TypeId = 7 };
+		Child<UIQueueTimer>(container, "research").QueueTimer = new UpgradeBuildingTimer(SimpleJson.JSON.Parse("{\"tile\":5,\"type\":7}"));
 		UIQueueTimer bar = Child<UIQueueTimer>(container, "farm");
-		bar.QueueTimer = new UpgradeBuildingTimer { TileId = 4, TypeId = 6 };
+		bar.QueueTimer = new UpgradeBuildingTimer(SimpleJson.JSON.Parse("{\"tile\":4,\"type\":6}"));
 		GameObject tile = new GameObject("tile 4");
 		Child<UICityTile>(tile, "ui").gameObject.SetActive(false);
 		GameManager.cityTiles[4] = tile;

@@ -1,22 +1,25 @@
 /// <summary>
-/// The research kinds, each named Category_Name.
+/// The researches by id; each type's name is "Category_Research".
 /// </summary>
 public static class ResearchTypes
 {
 	public enum Type
 	{
-		NONE,
-		Supply_UnlockSupplySlot,
-		Supply_UnlockSupplySlot2
+		NONE = 0,
+		Supply_UnlockSupplySlot = 1,
+		Supply_UnlockSupplySlot2 = 2
 	}
 
 	/// <summary>
-	/// The category part of the kind's name.
+	/// The research names by type id.
+	/// </summary>
+	public static string[] names = { "None", "Unlock Supply Slot", "Unlock Supply Slot 2" };
+
+	/// <summary>
+	/// The category a research sits under: "Supply" for Supply_UnlockSupplySlot.
 	/// </summary>
 	public static string GetCategoryString(Type type)
 	{
-		string name = type.ToString();
-		int end = name.IndexOf('_');
-		return end < 0 ? name : name.Substring(0, end);
+		return type.ToString().Split('_')[0];
 	}
 }
