@@ -64,4 +64,126 @@ public class GameManager : Singleton<GameManager>
 	{
 		RequestManager.Instance.Send("account.logout", new Dictionary<string, object>(), callback);
 	}
+
+	/// <summary>
+	/// Uses the amount of the item; when the server accepts, the owned amount drops and the item's AfterUseItem runs.
+	/// </summary>
+	public void UseItem(Item item, uint amount, Action<Response> onSuccess, Action<Response> onFail)
+	{
+		RequestManager.Instance.Send("item.use", ItemMessage(item, amount), (Response response) =>
+		{
+			if (response.Code != 200)
+			{
+				onFail.Fire(response);
+				return;
+			}
+			item.Amount -= (int)amount;
+			item.AfterUseItem(item, amount, response);
+			onSuccess.Fire(response);
+		});
+	}
+
+	/// <summary>
+	/// Buys the amount of the item with gold; when the server accepts, the player owns that many more.
+	/// </summary>
+	public void BuyItem(Item item, uint amount, Action<Response> onSuccess, Action<Response> onFail)
+	{
+		RequestManager.Instance.Send("item.buy", ItemMessage(item, amount), (Response response) =>
+		{
+			if (response.Code != 200)
+			{
+				onFail.Fire(response);
+				return;
+			}
+			Game.Instance.GoldAmount -= item.GoldCost * amount;
+			item.Amount += (int)amount;
+			onSuccess.Fire(response);
+		});
+	}
+
+	/// <summary>
+	/// Buys the amount of the item with gold and uses it at once; when the server accepts, the item's AfterUseItem
+	/// runs.
+	/// </summary>
+	public void BuyAndUseItem(Item item, uint amount, Action<Response> onSuccess, Action<Response> onFail)
+	{
+		RequestManager.Instance.Send("item.buyAndUse", ItemMessage(item, amount), (Response response) =>
+		{
+			if (response.Code != 200)
+			{
+				onFail.Fire(response);
+				return;
+			}
+			Game.Instance.GoldAmount -= item.GoldCost * amount;
+			item.AfterUseItem(item, amount, response);
+			onSuccess.Fire(response);
+		});
+	}
+
+	/// <summary>
+	/// Uses the owned items and buys and uses the store items of an arrangement (item id, how many); when the
+	/// server accepts, the owned amounts and the gold drop and a notice tells the quantity gained.
+	/// </summary>
+	public void BuyAndUseAmountItems(KeyValuePair<int, uint>[] ownedItems, KeyValuePair<int, uint>[] storeItems, int totalQuantity, string resourceTitle, string resourceIconSprite)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object>
+		{
+			{ "ownedItems", StepsMessage(ownedItems) },
+			{ "storeItems", StepsMessage(storeItems) },
+			{ "quantity", totalQuantity }
+		};
+		RequestManager.Instance.Send("item.buyAndUseAmount", message, (Response response) =>
+		{
+			if (response.Code != 200)
+			{
+				Debug.LogError("Items not used: " + response.Code);
+				return;
+			}
+			foreach (KeyValuePair<int, uint> owned in ownedItems)
+				Game.Instance.Items.GetItem(owned.Key.ToString()).Amount -= (int)owned.Value;
+			foreach (KeyValuePair<int, uint> bought in storeItems)
+				Game.Instance.GoldAmount -= Game.Instance.Items.GetItem(bought.Key.ToString()).GoldCost * bought.Value;
+			UINotification.Instance.Show(resourceTitle, Utils.FormatNumber(totalQuantity), resourceIconSprite);
+		});
+	}
+
+	/// <summary>
+	/// True when the player has the gold; otherwise the need-more-gold modal tells so.
+	/// </summary>
+	public bool CheckIfEnoughGoldAvailable(uint goldCost)
+	{
+		if (Game.Instance.GoldAmount >= goldCost)
+			return true;
+		ShowGeneralModal(I2.Loc.ScriptLocalization.NeedMoreGoldTitle, string.Empty, I2.Loc.ScriptLocalization.NeedMoreGoldDescription, true);
+		return false;
+	}
+
+	public void ShowGeneralModal(string title, string subtitle, string description)
+	{
+		ShowGeneralModal(title, subtitle, description, false);
+	}
+
+	/// <summary>
+	/// Fills the general modal and shows it, on top of the open modals or alone.
+	/// </summary>
+	public void ShowGeneralModal(string title, string subtitle, string description, bool onTop)
+	{
+		uiModals.generalModal.title.text = title;
+		uiModals.generalModal.subtitle.text = subtitle;
+		uiModals.generalModal.description.text = description;
+		UIModal.Instance.Show(uiModals.generalModal.gameObject, 0f, onTop);
+	}
+
+	private static Dictionary<string, object> ItemMessage(Item item, uint amount)
+	{
+		return new Dictionary<string, object> { { "itemId", item.Id }, { "amount", amount } };
+	}
+
+	private static List<Dictionary<string, object>> StepsMessage(KeyValuePair<int, uint>[] steps)
+	{
+		List<Dictionary<string, object>> list = new List<Dictionary<string, object>>();
+		foreach (KeyValuePair<int, uint> step in steps)
+			list.Add(new Dictionary<string, object> { { "itemId", step.Key }, { "amount", step.Value } });
+		return list;
+	}
 }

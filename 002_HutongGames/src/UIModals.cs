@@ -8,4 +8,8 @@ using UnityEngine;
 public class UIModals
 {
 	public GameObject uiKickedFromServer;
+
+	public UIGeneralModalWithConfirmation generalModalWithConfirmation;
+
+	public UIGeneralModal generalModal;
 }
