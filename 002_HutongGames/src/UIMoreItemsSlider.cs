@@ -272,8 +272,8 @@ public class UIMoreItemsSlider : MonoBehaviour
         // Parses the formatted text, so it relies on FormatNumber giving text that float.Parse
         // accepts.
         var val = float.Parse(valueInput.value);
-        // Divides by the item limit, so when both limits are 0 this is 0/0 and gives NaN.
-        slider.value = val/maxValueItems;
+        // Divides by the item limit; when both limits are 0 the slider stays at 0 (0/0 would be NaN).
+        slider.value = maxValueItems == 0 ? 0f : val/maxValueItems;
 
         if (isBookmark)
         {
