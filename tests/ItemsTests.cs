@@ -159,7 +159,7 @@ public class ItemsTests : EngineTest
 		string[] titles = { "Reset hero preset", "Reset march preset", "Equip hero preset", "Rename", "Change faction" };
 		string[] descriptions = { "Resets a hero preset.", "Resets a march preset.", "Equips a saved hero preset.", "Lets you change your name.", "Moves you to the other faction." };
 		string[] icons = { "resetHeroPreset", "resetMarchPreset", "useHeroPreset", "playerRenameItem", "change_faction_icon" };
-		string[] infoTitles = { "Reset hero preset", "Reset march preset", "Equip hero preset", "Equip hero preset", "Book of war" };
+		string[] infoTitles = { "Reset hero preset", "Reset march preset", "Equip hero preset", "Rename", "Book of war" };
 		for (int i = 0; i < items.Length; i++)
 		{
 			Item item = items[i];

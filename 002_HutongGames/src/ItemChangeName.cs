@@ -64,7 +64,7 @@ public class ItemChangeName : Item
         // The listener is added on each call, so displaying the same UIItem again adds another
         // handler.
         if (uiItem.infoButton != null)
-            EventDelegate.Add(uiItem.infoButton.onClick, () => GameManager.Instance.ShowGeneralModal(ScriptLocalization.EquipHeroPresetItem, string.Empty, ScriptLocalization.EquipHeroPresetItemDescription  ));
+            EventDelegate.Add(uiItem.infoButton.onClick, () => GameManager.Instance.ShowGeneralModal(ScriptLocalization.playerRenameItemName, string.Empty, ScriptLocalization.Get("playerRenameItemDescription")  ));
     }
 
     public override void SetItemForBuy(UIItem uiItem)
