@@ -77,6 +77,15 @@ public class ItemsTests : EngineTest
 		Assert.Equal("Item received", UINotification.Instance.title.text);
 		Assert.Equal("5,000 XP points added", UINotification.Instance.description.text);
 		Assert.Equal("lordXpItem", UINotification.Instance.icon.spriteName);
+
+		Game.Instance.GoldAmount = 50;
+		item.GoldCost = 40;
+		UIItem buyAndUse = Card();
+		item.SetItemForBuyAndUse(buyAndUse);
+		Click(buyAndUse.purchaseButton);
+		Assert.Contains("\"itemId\":\"11\"", Server.LastRequest("item.buyAndUse").Message);
+		Assert.Equal(10u, Game.Instance.GoldAmount);
+		Assert.Equal(1, item.Amount);
 	}
 
 	[Fact]
