@@ -11,6 +11,16 @@ public class AllianceTests : EngineTest
 		{
 			return "Speed-up scroll";
 		}
+
+		public override string GetDescription()
+		{
+			return string.Empty;
+		}
+
+		public override string GetIconSpriteName()
+		{
+			return string.Empty;
+		}
 	}
 
 	private static AllianceGift Gift(string status, string reward, int type = 5)
@@ -35,7 +45,7 @@ public class AllianceTests : EngineTest
 		Assert.Equal(5000, member.Value);
 		Assert.Equal("XX", member.CountryCode);
 
-		Game.Instance.Items.Items.Add(new Scroll { Id = "26" });
+		Game.Instance.Items.Categories["speedUp"] = new System.Collections.Generic.List<Item> { new Scroll { Id = "26" } };
 		Game.Instance.TimeOffset = new DateTime(2017, 7, 29, 8, 0, 0, DateTimeKind.Utc) - DateTime.UtcNow;
 		AllianceGift item = Gift("collected", "{\"itemId\":26}");
 		Assert.True(item.IsCollected);

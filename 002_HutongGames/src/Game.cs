@@ -96,4 +96,14 @@ public class Game
 		}
 		return regions;
 	}
+
+	public uint GoldAmount { get; set; }
+
+	public HeroHandler HeroHandler { get; set; } = new HeroHandler();
+
+	public HeroPresets HeroPresets { get; set; } = new HeroPresets();
+
+	public uint BookmarksCapacity { get; set; }
+
+	public uint MaxBookmarksCapacity { get; set; }
 }
