@@ -15,6 +15,7 @@ public abstract class EngineTest : IDisposable
 		EngineLoop.Reset();
 		Server.Reset();
 		Game.Instance = new Game();
+		UIWindow.mHistory.Clear();
 	}
 
 	public void Dispose()

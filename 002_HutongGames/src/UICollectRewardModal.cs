@@ -1,6 +1,5 @@
 using System.Collections;
 using I2.Loc;
-using SimpleGrid.Examples;
 using UnityEngine;
 
 /// <summary>

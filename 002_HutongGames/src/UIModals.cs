@@ -8,4 +8,6 @@ using UnityEngine;
 public class UIModals
 {
 	public GameObject uiKickedFromServer;
+
+	public UIModalCoordinatesOptions coordinatesOptionModal;
 }

@@ -1,4 +1,3 @@
-using HubWebClientConnection;
 using UnityEngine;
 
 public class UIResendValidationMailModal : MonoBehaviour 

@@ -73,7 +73,7 @@ namespace UnityEngine
             while (Time.time < end);
         }
 
-        /// <summary>Destroys every object, forgets coroutines, invokes, input and PlayerPrefs, and sets time back to zero.</summary>
+        /// <summary>Destroys every object, forgets coroutines, invokes, input, PlayerPrefs, the clipboard and drawn gizmos, and sets time back to zero.</summary>
         public static void Reset()
         {
             foreach (GameObject go in GameObject.All.ToArray())
@@ -86,6 +86,8 @@ namespace UnityEngine
             invokes.Clear();
             PlayerPrefs.DeleteAll();
             Input.Clear();
+            GUIUtility.systemCopyBuffer = "";
+            Gizmos.drawnIcons.Clear();
             Time.time = 0f;
             Time.deltaTime = 0f;
             Time.frameCount = 0;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Debug, PlayerPrefs (in memory), JsonUtility (on System.Text.Json), Input (what a test presses), Gizmos, Application.
+// Stand-in for Unity's Debug, PlayerPrefs (in memory), JsonUtility (on System.Text.Json), Input (what a test presses), Gizmos, Application, GUIUtility's clipboard.
 using System;
 using System.Collections.Generic;
 using System.Text.Json;
@@ -116,6 +116,12 @@ namespace UnityEngine
         {
             drawnIcons.Add(new KeyValuePair<Vector3, string>(center, name));
         }
+    }
+
+    /// <summary>The clipboard, kept in memory.</summary>
+    public static class GUIUtility
+    {
+        public static string systemCopyBuffer { get; set; } = "";
     }
 
     public struct LayerMask

@@ -1,0 +1,6 @@
+/// <summary>
+/// An alliance rally that the Hall of War counts.
+/// </summary>
+public class Rally
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The game's requirement tables.
+/// </summary>
+public class Requirements
+{
+	public ConstructionRequirements ConstructionRequirements { get; set; } = new ConstructionRequirements();
+}
