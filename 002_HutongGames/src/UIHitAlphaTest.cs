@@ -51,14 +51,14 @@ public class UIHitAlphaTest : MonoBehaviour
         pos -= Vector3.Dot(pos - v1, normal) * normal;
  
         float areaABC = normal.magnitude;
-        // Each ratio is a barycentric weight, the sub-triangle area over the full area. For
+        // Each ratio is a barycentric weight, the signed sub-triangle area over the full area. For
         // example, 0.25 means a quarter of the triangle.
-        float areaPBC = Vector3.Cross(v2-pos, v3-pos).magnitude / areaABC;
+        float areaPBC = Vector3.Dot(Vector3.Cross(v3-pos, v2-pos), normal) / (areaABC * areaABC);
         if (areaPBC < 0f || areaPBC > 1f)
         {
             return false;
         }
-        float areaPCA = Vector3.Cross(v3-pos, v1-pos).magnitude / areaABC;
+        float areaPCA = Vector3.Dot(Vector3.Cross(v1-pos, v3-pos), normal) / (areaABC * areaABC);
         if (areaPCA < 0f || areaPCA > 1f)
         {
             return false;
