@@ -22,6 +22,8 @@ public abstract class EngineTest : IDisposable
 		GooglePlayGames.PlayGamesPlatform.Reset();
 
 		I2.Loc.LocalizationManager.CurrentLanguage = "English";
+
+		UIWindow.mHistory.Clear();
 	}
 
 	public void Dispose()

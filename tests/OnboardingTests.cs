@@ -259,6 +259,7 @@ public class OnboardingTests : EngineTest
 	[Fact]
 	public void PressMonsterWaitsForTheClosestMonster()
 	{
+		Add<UIModal>();
 		UIModalButton monster = Add<UIModalButton>("monster");
 		Game.Instance.ClosestLowLevelMonster = monster.gameObject.AddComponent<WorldTile>();
 		Fsm fsm = Machine(new NGUIPressMonster { buttonPressed = E("Pressed") }, "Pressed");

@@ -37,7 +37,7 @@ public class WorldDominationTests : EngineTest
 	{
 		Game.Instance.TimeOffset = Start.AddSeconds(7250) - DateTime.UtcNow;
 		WorldDominationEvent wd = new WorldDominationEvent(JSON.Parse(Event));
-		Game.Instance.GameEvents.Add(wd);
+		Game.Instance.GameEvents = new System.Collections.Generic.List<GameEvent> { wd };
 
 		Assert.Equal(3, wd.warRound);
 		Assert.Equal("World domination", wd.Title);
@@ -67,6 +67,7 @@ public class WorldDominationTests : EngineTest
 		Assert.Equal(0, wd.warRound);
 		wd.ResetPoints();
 		Assert.Equal(0, wd.Details.Points);
+		Game.Instance.GameEvents = new System.Collections.Generic.List<GameEvent>();
 		Assert.Equal(Faction.None, WorldDominationEvent.getFaction(4));
 	}
 }

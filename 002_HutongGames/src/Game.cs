@@ -60,8 +60,6 @@ public class Game
 	/// </summary>
 	public int MaxFlags { get; set; }
 
-	public System.Collections.Generic.List<GameEvent> GameEvents { get; set; } = new System.Collections.Generic.List<GameEvent>();
-
 	/// <summary>
 	/// The radius, in tiles, of the war zone around each kingdom's wonder.
 	/// </summary>
@@ -103,7 +101,22 @@ public class Game
 
 	public HeroPresets HeroPresets { get; set; } = new HeroPresets();
 
+	public System.Collections.Generic.List<Bookmark> Bookmarks { get; set; } = new System.Collections.Generic.List<Bookmark>();
+
 	public uint BookmarksCapacity { get; set; }
 
 	public uint MaxBookmarksCapacity { get; set; }
+
+	public System.Collections.Generic.List<Rally> Rallies { get; set; } = new System.Collections.Generic.List<Rally>();
+
+	public System.Collections.Generic.List<Rally> DefensiveRallies { get; set; } = new System.Collections.Generic.List<Rally>();
+
+	public Requirements Requirements { get; set; }
+
+	public Bonuses Bonuses { get; set; }
+
+	/// <summary>
+	/// The running events; null until they are loaded.
+	/// </summary>
+	public System.Collections.Generic.List<GameEvent> GameEvents { get; set; }
 }

@@ -12,4 +12,6 @@ public class UIModals
 	public UIGeneralModalWithConfirmation generalModalWithConfirmation;
 
 	public UIGeneralModal generalModal;
+
+	public UIModalCoordinatesOptions coordinatesOptionModal;
 }
