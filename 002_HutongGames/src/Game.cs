@@ -119,4 +119,29 @@ public class Game
 	/// The running events; null until they are loaded.
 	/// </summary>
 	public System.Collections.Generic.List<GameEvent> GameEvents { get; set; }
+
+	/// <summary>
+	/// The kinds of supply the game has, as the supply states look theirs up.
+	/// </summary>
+	public System.Collections.Generic.List<SuppliesItemDefinition> AvailableSuppliesItems { get; set; } = new System.Collections.Generic.List<SuppliesItemDefinition>();
+
+	public HeroSuppliesState HeroCurrentSupplies { get; set; } = new HeroSuppliesState();
+
+	/// <summary>
+	/// The supply upgrade under way; null when none is.
+	/// </summary>
+	public UpgradeHeroSuppliesTimer UpgradeSuppliesTimer { get; set; }
+
+	/// <summary>
+	/// The equipment upgrade under way; null when none is.
+	/// </summary>
+	public UpgradeHeroEquipmentTimer UpgradeEquipmentTimer { get; set; }
+
+	/// <summary>
+	/// Drops the supplies whose time in a hero slot has run out.
+	/// </summary>
+	public void ClearExpiredSupplies()
+	{
+		HeroCurrentSupplies.CurrentSuppliesItems.RemoveAll(x => x.FinishAt > 0 && Utils.GetRemainingTime(x.FinishAt) <= 0f);
+	}
 }

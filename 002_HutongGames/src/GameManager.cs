@@ -414,4 +414,39 @@ public class GameManager : Singleton<GameManager>
 			}
 		});
 	}
+
+	/// <summary>
+	/// An equipment or a supply upgrade is under way.
+	/// </summary>
+	public static bool isEquipmentUpgradeInProgress;
+
+	public static bool isSupplyUpgradeInProgress;
+
+	/// <summary>
+	/// Asks the server to upgrade the supply to the level; the reply is the upgrade's timer, which Game then
+	/// holds, with the owned supply of that kind as the one upgrading.
+	/// </summary>
+	public void UpgradeSupply(int suppliesId, int level)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "suppliesId", suppliesId }, { "level", level } };
+		RequestManager.Instance.Send("supplies.upgrade", message, (Response response) =>
+		{
+			if (response.Code != 200)
+			{
+				Debug.LogError("supplies.upgrade refused: " + response.Code);
+				return;
+			}
+			Game.Instance.UpgradeSuppliesTimer = new UpgradeHeroSuppliesTimer(response.Message);
+			Game.Instance.HeroCurrentSupplies.UpgradingItem = Game.Instance.HeroCurrentSupplies.CurrentSuppliesItems.Find(x => x.SuppliesId == suppliesId && x.SlotId == 0);
+			isSupplyUpgradeInProgress = true;
+		});
+	}
+
+	/// <summary>
+	/// Tells the player that the feature is not there yet.
+	/// </summary>
+	public void ShowComingSoonNotification()
+	{
+		UINotification.Instance.Show(I2.Loc.ScriptLocalization.Notice, I2.Loc.ScriptLocalization.Get("ComingSoon"), "advisor_circle");
+	}
 }

@@ -4,4 +4,6 @@
 public class Requirements
 {
 	public ConstructionRequirements ConstructionRequirements { get; set; } = new ConstructionRequirements();
+
+	public ResearchRequirements ResearchRequirements { get; set; } = new ResearchRequirements();
 }

@@ -17,6 +17,16 @@ public class UIHeroSupplies : MonoBehaviour
         SetupItemsPlaceholders(suppliesVisualParent);
     }
 
+    /// <summary>
+    /// Rebuilds the slots as OnEnable does, first stopping the slots' countdowns as hiding the window would.
+    /// </summary>
+    public void ReloadWindow()
+    {
+        foreach (UIHeroSupply slot in suppliesVisualParent.GetComponentsInChildren<UIHeroSupply>(true))
+            slot.StopAllCoroutines();
+        SetupItemsPlaceholders(suppliesVisualParent);
+    }
+
     public void SetupItemsPlaceholders(GameObject _parent)
     {
         // Includes inactive children.

@@ -9,4 +9,10 @@ public class UIScripts
 	public UIOnboardingHolder uiOnboardingHolder;
 
 	public UIMoreWindows uiMoreWindows;
+
+	public UIHeroSupplies uiHeroSuppliesWindow;
+
+	public UIHeroCategorySuppliesWindow uiHeroCategorySuppliesWindow;
+
+	public UIMoreMenu uiMoreMenu;
 }
