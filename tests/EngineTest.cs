@@ -20,6 +20,8 @@ public abstract class EngineTest : IDisposable
 		Facebook.Unity.FB.Reset();
 		Firebase.FirebaseApp.Reset();
 		GooglePlayGames.PlayGamesPlatform.Reset();
+		UnityEngine.Purchasing.UnityPurchasing.Reset();
+		UnityEngine.Advertisements.Advertisement.Reset();
 
 		I2.Loc.LocalizationManager.CurrentLanguage = "English";
 

@@ -96,7 +96,7 @@ public class FacebookBridge
 
 				default:
 					string paymentError = ConvertJson.ToString(responseJson.GetValue("error_message"));
-					completionHandler(false, paymentError, new IAPTransaction(_infoJson));
+					completionHandler(false, paymentError, _infoJson != null ? new IAPTransaction(_infoJson) : null);
 					break;
 			}
 		});

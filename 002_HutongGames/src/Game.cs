@@ -119,4 +119,43 @@ public class Game
 	/// The running events; null until they are loaded.
 	/// </summary>
 	public System.Collections.Generic.List<GameEvent> GameEvents { get; set; }
+
+	/// <summary>
+	/// The store ids of the game's packs, as the server lists them.
+	/// </summary>
+	public System.Collections.Generic.List<string> GameStorePacks { get; set; } = new System.Collections.Generic.List<string>();
+
+	/// <summary>
+	/// The products the store returned for the packs, with its prices.
+	/// </summary>
+	public System.Collections.Generic.List<IAPProduct> GameProducts { get; set; } = new System.Collections.Generic.List<IAPProduct>();
+
+	/// <summary>
+	/// The game's store packs, shown with the store's prices.
+	/// </summary>
+	public System.Collections.Generic.List<IAPStoreProduct> InAppPurchaseStoreItems { get; set; } = new System.Collections.Generic.List<IAPStoreProduct>();
+
+	/// <summary>
+	/// 2 shows the promo pack at every start; otherwise every other start.
+	/// </summary>
+	public int PromosDisplayMode { get; set; }
+
+	/// <summary>
+	/// When the last rewarded video was watched, on the game clock.
+	/// </summary>
+	public System.DateTime LastViewedVideoAd { get; set; }
+
+	/// <summary>
+	/// The least time between two rewarded videos.
+	/// </summary>
+	public System.TimeSpan VideoAdsInterval { get; set; }
+
+	/// <summary>
+	/// The share of a timer's time left that a speed-up video takes off, between the least and most seconds.
+	/// </summary>
+	public float VideoAdsSpeedupPercent { get; set; }
+
+	public float VideoAdsMinTimer { get; set; }
+
+	public float VideoAdsMaxTimer { get; set; }
 }

@@ -414,4 +414,22 @@ public class GameManager : Singleton<GameManager>
 			}
 		});
 	}
+
+	/// <summary>
+	/// A speed-up video was watched: the server speeds up the queue its mark names; once it has, the mark is
+	/// cleared and the next video waits the interval. The UI is unblocked either way.
+	/// </summary>
+	public void VideoAdSuccessView()
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "type", PlayerPrefs.GetString(VideoAdManager.videoAdSpeedupKey) } };
+		RequestManager.Instance.Send("videoAd.speedUp", message, (Response response) =>
+		{
+			UnBlockUI();
+			if (response.Code != 200)
+				return;
+			PlayerPrefs.DeleteKey(VideoAdManager.videoAdSpeedupKey);
+			Game.Instance.LastViewedVideoAd = DateTime.UtcNow + Game.Instance.TimeOffset;
+			VideoAdManager.Instance.LogMetrics();
+		});
+	}
 }

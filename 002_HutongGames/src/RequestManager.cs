@@ -67,4 +67,30 @@ public class RequestManager : Singleton<RequestManager>
 				onFail.Fire();
 		});
 	}
+
+	/// <summary>
+	/// Asks the server to validate an App Store receipt; the reply fills the response.
+	/// </summary>
+	public IEnumerator ValidateIOSTransaction(string receipt, string formattedPrice, Response response)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "receipt", receipt }, { "price", formattedPrice } };
+		return Send("purchase.validateIOS", message, response);
+	}
+
+	/// <summary>
+	/// Asks the server to validate a Google Play purchase by its data and signature; the reply fills the response.
+	/// </summary>
+	public IEnumerator ValidateAndroidTransaction(string purchaseData, string signature, string formattedPrice, Response response)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "purchaseData", purchaseData }, { "signature", signature }, { "price", formattedPrice } };
+		return Send("purchase.validateAndroid", message, response);
+	}
+
+	/// <summary>
+	/// Asks the server to validate a Facebook payment; the reply fills the response.
+	/// </summary>
+	public IEnumerator ValidateFacebookTransaction(string paymentId, Response response)
+	{
+		return Send("purchase.validateFacebook", new Dictionary<string, object> { { "paymentId", paymentId } }, response);
+	}
 }

@@ -9,4 +9,10 @@ public class UIScripts
 	public UIOnboardingHolder uiOnboardingHolder;
 
 	public UIMoreWindows uiMoreWindows;
+
+	public UIStore store;
+
+	public UIPromoDisplay uiPromoDisplay;
+
+	public UIDailyRewardsModal uiDailyRewardsModal;
 }

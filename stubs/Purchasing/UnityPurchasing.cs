@@ -23,7 +23,7 @@ namespace UnityEngine.Purchasing
             {
                 InitializationFailureReason reason = initializeFailure.Value;
                 initializeFailure = null;
-                listener.OnInitializeFailed(reason);
+                Answer(() => listener.OnInitializeFailed(reason));
                 return;
             }
             StoreController controller = new StoreController(listener);
@@ -31,7 +31,21 @@ namespace UnityEngine.Purchasing
             {
                 controller.products.Add(CreateProduct(definition));
             }
-            listener.OnInitialized(controller, controller);
+            Answer(() => listener.OnInitialized(controller, controller));
+        }
+
+        // Unity's store answers initialisation from its own frame, where an exception the listener throws is logged;
+        // the caller of Initialize never sees it.
+        private static void Answer(System.Action callback)
+        {
+            try
+            {
+                callback();
+            }
+            catch (System.Exception e)
+            {
+                Debug.LogException(e);
+            }
         }
 
         /// <summary>Test hook: the store's price and texts for a product id, and whether it can be bought.</summary>

@@ -1,0 +1,7 @@
+/// <summary>
+/// Where a store transaction stands.
+/// </summary>
+public enum TransactionState
+{
+	Purchased
+}
