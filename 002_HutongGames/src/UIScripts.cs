@@ -15,4 +15,10 @@ public class UIScripts
 	public UIHeroCategorySuppliesWindow uiHeroCategorySuppliesWindow;
 
 	public UIMoreMenu uiMoreMenu;
+
+	public UIStore store;
+
+	public UIPromoDisplay uiPromoDisplay;
+
+	public UIDailyRewardsModal uiDailyRewardsModal;
 }
