@@ -119,4 +119,35 @@ public class Game
 	/// The running events; null until they are loaded.
 	/// </summary>
 	public System.Collections.Generic.List<GameEvent> GameEvents { get; set; }
+
+	/// <summary>
+	/// The player's flags in the world-domination event, as the server last reported them.
+	/// </summary>
+	public ItemFlags Flags { get; set; } = new ItemFlags();
+
+	/// <summary>
+	/// The name players see for the side in the event; empty for no side.
+	/// </summary>
+	public string GetFactionName(GameEvent gameEvent, Faction faction)
+	{
+		return FactionName(faction);
+	}
+
+	public string GetFactionName(GameEventHistory gameEvent, Faction faction)
+	{
+		return FactionName(faction);
+	}
+
+	private static string FactionName(Faction faction)
+	{
+		switch (faction)
+		{
+			case Faction.Faction1:
+				return I2.Loc.ScriptLocalization.FlagsFactionAllies;
+			case Faction.Faction2:
+				return I2.Loc.ScriptLocalization.FlagsFactionAxis;
+			default:
+				return string.Empty;
+		}
+	}
 }

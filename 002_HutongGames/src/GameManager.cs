@@ -414,4 +414,57 @@ public class GameManager : Singleton<GameManager>
 			}
 		});
 	}
+
+	/// <summary>
+	/// Fires when Game's flags change.
+	/// </summary>
+	public static event Action UpdateFlags;
+
+	/// <summary>
+	/// The kingdom map tile the player opened.
+	/// </summary>
+	public WorldTile activeKingdomTile;
+
+	/// <summary>
+	/// Asks the server for the owner, points and status of each region of the world-domination event in the
+	/// round; the callback gets the reply (its "rows", one per region in Game's region order).
+	/// </summary>
+	public void RequestRegions(int eventId, int round, Action<bool, JSONNode> callback)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "eventId", eventId }, { "round", round } };
+		RequestManager.Instance.Send("worldDomination.regions", message, (Response response) =>
+		{
+			callback.Fire(response.Code == 200, response.Message);
+		});
+	}
+
+	/// <summary>
+	/// Places the amount of the player's flags in the region for the round; on success the reply's flags become
+	/// Game's flags and UpdateFlags fires.
+	/// </summary>
+	public void WorldDominationPlaceFlags(int regionId, int round, int amount, Action<bool> callback)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "regionId", regionId }, { "round", round }, { "amount", amount } };
+		RequestManager.Instance.Send("worldDomination.placeFlags", message, (Response response) =>
+		{
+			if (response.Code == 200)
+			{
+				Game.Instance.Flags = new ItemFlags((JSONNode)response.Message.GetValue("flags"));
+				UpdateFlags.Fire();
+			}
+			callback.Fire(response.Code == 200);
+		});
+	}
+
+	/// <summary>
+	/// Gives the wonder title to the player in the kingdom; the callback tells whether the server accepted.
+	/// </summary>
+	public void AssignTitle(int realKingdomId, int ownerId, int titleId, Action<bool> callback)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "kingdomId", realKingdomId }, { "ownerId", ownerId }, { "titleId", titleId } };
+		RequestManager.Instance.Send("wonder.assignTitle", message, (Response response) =>
+		{
+			callback.Fire(response.Code == 200);
+		});
+	}
 }

@@ -1,8 +1,5 @@
-using GameDelegates;
 using UnityEngine;
-using VersionMigration;
 using WPMF;
-using Region = GameDelegates.Region;
 
 public class UIGameEventRegionIsContested : MonoBehaviour
 {

@@ -9,4 +9,6 @@ public class UIScripts
 	public UIOnboardingHolder uiOnboardingHolder;
 
 	public UIMoreWindows uiMoreWindows;
+
+	public UIWorldMap uiWorldMap;
 }

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using I2.Loc;
-using SimpleGrid.Examples;
 using UnityEngine;
 
 /// <summary>
