@@ -21,4 +21,6 @@ public class UIScripts
 	public UIPromoDisplay uiPromoDisplay;
 
 	public UIDailyRewardsModal uiDailyRewardsModal;
+
+	public UIWorldMap uiWorldMap;
 }
