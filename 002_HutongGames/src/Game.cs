@@ -213,4 +213,10 @@ public class Game
 				return string.Empty;
 		}
 	}
+
+	/// <summary>
+	/// The alliance's members in the running alliance event, as the server last listed them ({"id", "name",
+	/// "points"}).
+	/// </summary>
+	public SimpleJson.JSONArray AllianceEventMembers { get; set; } = new SimpleJson.JSONArray();
 }

@@ -520,4 +520,39 @@ public class GameManager : Singleton<GameManager>
 			callback.Fire(response.Code == 200);
 		});
 	}
+
+	/// <summary>
+	/// Fires when the points of the running events change.
+	/// </summary>
+	public static event Action UpdateEventPoints;
+
+	/// <summary>
+	/// The player the message being written goes to.
+	/// </summary>
+	public DestinationUser MessageDestination { get; set; }
+
+	/// <summary>
+	/// Opens the new-message window addressed to the player, over the current window or in its place.
+	/// </summary>
+	public void ComposeMessage(DestinationUser user, bool showInForeground)
+	{
+		MessageDestination = user;
+		UIWindow.Show(uiWindows.composeMessage, showInForeground);
+	}
+
+	/// <summary>
+	/// Collects the player's prize of the finished world-domination event; once the server has given it, the
+	/// collect-reward modal closes, otherwise a notice tells to try again.
+	/// </summary>
+	public void WorldDominationCollectReward(int eventId)
+	{
+		Dictionary<string, object> message = new Dictionary<string, object> { { "eventId", eventId } };
+		RequestManager.Instance.Send("worldDomination.collectReward", message, (Response response) =>
+		{
+			if (response.Code == 200)
+				uiModals.collectRewardModal.CloseModal();
+			else
+				UINotification.Instance.Show(I2.Loc.ScriptLocalization.ActionNotCompleted, I2.Loc.ScriptLocalization.PleaseTryAgainLater, "error_icon");
+		});
+	}
 }

@@ -93,4 +93,22 @@ public class RequestManager : Singleton<RequestManager>
 	{
 		return Send("purchase.validateFacebook", new Dictionary<string, object> { { "paymentId", paymentId } }, response);
 	}
+
+	/// <summary>
+	/// Asks the server for the alliance's members in the running alliance event; the reply ("members") fills the
+	/// response.
+	/// </summary>
+	public IEnumerator GetAllianceEventMembers(Response response)
+	{
+		return Send("event.allianceMembers", new Dictionary<string, object>(), response);
+	}
+
+	/// <summary>
+	/// Asks the server for the alliance's members in the running kingdom-versus-kingdom event; the reply
+	/// ("members") fills the response.
+	/// </summary>
+	public IEnumerator GetAllianceKVKEventMembers(Response response)
+	{
+		return Send("event.kvkAllianceMembers", new Dictionary<string, object>(), response);
+	}
 }

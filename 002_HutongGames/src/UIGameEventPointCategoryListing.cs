@@ -1,6 +1,5 @@
 using UnityEngine;
 using SimpleJson;
-using GameDelegates;
 
 public class UIGameEventPointCategoryListing : MonoBehaviour 
 {

@@ -1,4 +1,3 @@
-using GameDelegates;
 using SimpleJson;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-using GameDelegates;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using UnityEngine;

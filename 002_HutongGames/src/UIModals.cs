@@ -14,4 +14,6 @@ public class UIModals
 	public UIGeneralModal generalModal;
 
 	public UIModalCoordinatesOptions coordinatesOptionModal;
+
+	public UICollectRewardModal collectRewardModal;
 }

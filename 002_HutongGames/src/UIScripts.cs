@@ -23,4 +23,10 @@ public class UIScripts
 	public UIDailyRewardsModal uiDailyRewardsModal;
 
 	public UIWorldMap uiWorldMap;
+
+	public UIGameEvent uiGameEvent;
+
+	public UIGameEventLeaderboardPrizes uiGameEventLeaderboardPrizes;
+
+	public UIGameEventShowMoreWorldDomination uiShowMoreWorldDomination;
 }

@@ -21,4 +21,6 @@ public class UIWindows
 	public UIPanel store;
 
 	public UIPanel uiWorldMap;
+
+	public UIPanel composeMessage;
 }

@@ -1,0 +1,31 @@
+using SimpleJson;
+using UnityEngine;
+
+/// <summary>
+/// One prize of a prize tier: an item ({"id", "amount"}) or an alliance gift ({"giftType", "amount"}).
+/// </summary>
+public class UIGameEventPrizeListing : MonoBehaviour
+{
+	public UISprite icon;
+
+	public UILabel title;
+
+	public UILabel amount;
+
+	public GameObject border;
+
+	public void SetItem(JSONNode data)
+	{
+		Item item = Game.Instance.Items.GetItem(ConvertJson.ToString(data.GetValue("id")));
+		icon.spriteName = item.GetIconSpriteName();
+		title.text = item.GetTitle();
+		amount.text = Utils.FormatNumber(ConvertJson.ToInt64(data.GetValue("amount")));
+	}
+
+	public void SetGift(JSONNode data)
+	{
+		icon.spriteName = "alliance_gift";
+		title.text = I2.Loc.ScriptLocalization.Get("AllianceGift" + ConvertJson.ToString(data.GetValue("giftType")));
+		amount.text = Utils.FormatNumber(ConvertJson.ToInt64(data.GetValue("amount")));
+	}
+}
