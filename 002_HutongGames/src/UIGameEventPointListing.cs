@@ -12,8 +12,8 @@ public class UIGameEventPointListing : MonoBehaviour
 	public UILabel points;
 
 	/// <summary>
-	/// Names the action by its term, "Event" and the capitalised key ("trainTier1" reads EventTrainTier1); a
-	/// monster key reads EventDefeatMonster with the key's digits as {Lvl}.
+	/// Names one action by its term, "Event" and the capitalised key ("trainTier1" reads EventTrainTier1, with 1
+	/// as {Amount}); a monster key reads EventDefeatMonster with the key's digits as {Lvl}.
 	/// </summary>
 	public void SetLocalization(string key, int value, GameEvent gameEvent)
 	{
@@ -23,7 +23,7 @@ public class UIGameEventPointListing : MonoBehaviour
 		}
 		else
 		{
-			pointEventTitle.text = ScriptLocalization.Get("Event" + Utils.UppercaseFirst(key));
+			pointEventTitle.text = ScriptLocalization.Get("Event" + Utils.UppercaseFirst(key)).Replace("{Amount}", "1");
 		}
 		points.text = Utils.FormatNumber(value);
 	}
