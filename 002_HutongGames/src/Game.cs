@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using I2.Loc;
+using SimpleJson;
+using UnityEngine;
+
 /// <summary>
 /// The game's state on this device, filled from the server's replies.
 /// </summary>
@@ -10,12 +16,12 @@ public class Game
 	/// <summary>
 	/// The server's clock less this device's; the game clock is UTC now plus this.
 	/// </summary>
-	public System.TimeSpan TimeOffset { get; set; }
+	public TimeSpan TimeOffset { get; set; }
 
 	/// <summary>
 	/// The player's troops: tier, then type, then count.
 	/// </summary>
-	public SimpleJson.JSONNode UserTroops { get; set; } = new SimpleJson.JSONNode();
+	public JSONNode UserTroops { get; set; } = new JSONNode();
 
 	/// <summary>
 	/// The troop training under way; null when none is.
@@ -24,12 +30,12 @@ public class Game
 
 	public WorldTile ClosestLowLevelMonster { get; set; }
 
-	public UnityEngine.Vector2 ClosestLowLevelMonsterPosition { get; set; }
+	public Vector2 ClosestLowLevelMonsterPosition { get; set; }
 
 	/// <summary>
 	/// The player's buildings in the city.
 	/// </summary>
-	public System.Collections.Generic.List<Building> Buildings { get; set; } = new System.Collections.Generic.List<Building>();
+	public List<Building> Buildings { get; set; } = new List<Building>();
 
 	/// <summary>
 	/// A farm stands at level 1 or more.
@@ -51,7 +57,7 @@ public class Game
 
 	public ItemsManager Items { get; set; } = new ItemsManager();
 
-	public System.Collections.Generic.List<EquipmentItemDefinition> AvailableEquipmentItems { get; set; } = new System.Collections.Generic.List<EquipmentItemDefinition>();
+	public List<EquipmentItemDefinition> AvailableEquipmentItems { get; set; } = new List<EquipmentItemDefinition>();
 
 	public HeroEquipmentState HeroCurrentEquipment { get; set; } = new HeroEquipmentState();
 
@@ -69,12 +75,12 @@ public class Game
 	/// The 24 regions of the world-domination map, in region-number order, as RegionsInfo lays them
 	/// out; owners, points and status come later from the server.
 	/// </summary>
-	public System.Collections.Generic.List<Region> RegionsWorldDomination { get; set; } = BuildRegions();
+	public List<Region> RegionsWorldDomination { get; set; } = BuildRegions();
 
 	/// <summary>
 	/// The player's resources by ResourceType number.
 	/// </summary>
-	public System.Collections.Generic.Dictionary<int, Resource> Resources { get; set; } = new System.Collections.Generic.Dictionary<int, Resource>();
+	public Dictionary<int, Resource> Resources { get; set; } = new Dictionary<int, Resource>();
 
 	/// <summary>
 	/// The player's resource of the type; one the server has not reported yet holds zero.
@@ -84,13 +90,13 @@ public class Game
 		return Resources.GetOrInsertNew(resourceType);
 	}
 
-	private static System.Collections.Generic.List<Region> BuildRegions()
+	private static List<Region> BuildRegions()
 	{
-		System.Collections.Generic.List<Region> regions = new System.Collections.Generic.List<Region>();
+		List<Region> regions = new List<Region>();
 		for (int number = 1; number <= RegionsInfo.regionsIds.Count; number++)
 		{
 			regions.Add(new Region(number, RegionsInfo.regionsIds[number], RegionsInfo.regionsNames[number], Faction.None,
-				RegionsInfo.regionsNeighbours[number], UnityEngine.Color.white, string.Empty, 0, 0, default(Bonuses.Type), 0));
+				RegionsInfo.regionsNeighbours[number], Color.white, string.Empty, 0, 0, default(Bonuses.Type), 0));
 		}
 		return regions;
 	}
@@ -101,15 +107,15 @@ public class Game
 
 	public HeroPresets HeroPresets { get; set; } = new HeroPresets();
 
-	public System.Collections.Generic.List<Bookmark> Bookmarks { get; set; } = new System.Collections.Generic.List<Bookmark>();
+	public List<Bookmark> Bookmarks { get; set; } = new List<Bookmark>();
 
 	public uint BookmarksCapacity { get; set; }
 
 	public uint MaxBookmarksCapacity { get; set; }
 
-	public System.Collections.Generic.List<Rally> Rallies { get; set; } = new System.Collections.Generic.List<Rally>();
+	public List<Rally> Rallies { get; set; } = new List<Rally>();
 
-	public System.Collections.Generic.List<Rally> DefensiveRallies { get; set; } = new System.Collections.Generic.List<Rally>();
+	public List<Rally> DefensiveRallies { get; set; } = new List<Rally>();
 
 	public Requirements Requirements { get; set; }
 
@@ -118,12 +124,12 @@ public class Game
 	/// <summary>
 	/// The running events; null until they are loaded.
 	/// </summary>
-	public System.Collections.Generic.List<GameEvent> GameEvents { get; set; }
+	public List<GameEvent> GameEvents { get; set; }
 
 	/// <summary>
 	/// The kinds of supply the game has, as the supply states look theirs up.
 	/// </summary>
-	public System.Collections.Generic.List<SuppliesItemDefinition> AvailableSuppliesItems { get; set; } = new System.Collections.Generic.List<SuppliesItemDefinition>();
+	public List<SuppliesItemDefinition> AvailableSuppliesItems { get; set; } = new List<SuppliesItemDefinition>();
 
 	public HeroSuppliesState HeroCurrentSupplies { get; set; } = new HeroSuppliesState();
 
@@ -148,17 +154,17 @@ public class Game
 	/// <summary>
 	/// The store ids of the game's packs, as the server lists them.
 	/// </summary>
-	public System.Collections.Generic.List<string> GameStorePacks { get; set; } = new System.Collections.Generic.List<string>();
+	public List<string> GameStorePacks { get; set; } = new List<string>();
 
 	/// <summary>
 	/// The products the store returned for the packs, with its prices.
 	/// </summary>
-	public System.Collections.Generic.List<IAPProduct> GameProducts { get; set; } = new System.Collections.Generic.List<IAPProduct>();
+	public List<IAPProduct> GameProducts { get; set; } = new List<IAPProduct>();
 
 	/// <summary>
 	/// The game's store packs, shown with the store's prices.
 	/// </summary>
-	public System.Collections.Generic.List<IAPStoreProduct> InAppPurchaseStoreItems { get; set; } = new System.Collections.Generic.List<IAPStoreProduct>();
+	public List<IAPStoreProduct> InAppPurchaseStoreItems { get; set; } = new List<IAPStoreProduct>();
 
 	/// <summary>
 	/// 2 shows the promo pack at every start; otherwise every other start.
@@ -168,12 +174,12 @@ public class Game
 	/// <summary>
 	/// When the last rewarded video was watched, on the game clock.
 	/// </summary>
-	public System.DateTime LastViewedVideoAd { get; set; }
+	public DateTime LastViewedVideoAd { get; set; }
 
 	/// <summary>
 	/// The least time between two rewarded videos.
 	/// </summary>
-	public System.TimeSpan VideoAdsInterval { get; set; }
+	public TimeSpan VideoAdsInterval { get; set; }
 
 	/// <summary>
 	/// The share of a timer's time left that a speed-up video takes off, between the least and most seconds.
@@ -184,6 +190,7 @@ public class Game
 
 	public float VideoAdsMaxTimer { get; set; }
 
+	/// <summary>
 	/// The player's flags in the world-domination event, as the server last reported them.
 	/// </summary>
 	public ItemFlags Flags { get; set; } = new ItemFlags();
@@ -206,9 +213,9 @@ public class Game
 		switch (faction)
 		{
 			case Faction.Faction1:
-				return I2.Loc.ScriptLocalization.FlagsFactionAllies;
+				return ScriptLocalization.FlagsFactionAllies;
 			case Faction.Faction2:
-				return I2.Loc.ScriptLocalization.FlagsFactionAxis;
+				return ScriptLocalization.FlagsFactionAxis;
 			default:
 				return string.Empty;
 		}
@@ -218,5 +225,5 @@ public class Game
 	/// The alliance's members in the running alliance event, as the server last listed them ({"id", "name",
 	/// "points"}).
 	/// </summary>
-	public SimpleJson.JSONArray AllianceEventMembers { get; set; } = new SimpleJson.JSONArray();
+	public JSONArray AllianceEventMembers { get; set; } = new JSONArray();
 }

@@ -51,7 +51,7 @@ namespace SimpleJson
         }
 
         // JSON text of a node, an array, a dictionary, a list or a plain value.
-        public static string Write(object value)
+        internal static string Write(object value)
         {
             using (MemoryStream stream = new MemoryStream())
             {
