@@ -197,17 +197,11 @@ public class GameManager : Singleton<GameManager>
 	/// </summary>
 	public void UseItem(Item item, uint amount, Action<Response> onSuccess, Action<Response> onFail)
 	{
-		RequestManager.Instance.Send("item.use", ItemMessage(item, amount), (Response response) =>
+		SendItemRequest("item.use", item, amount, (Response response) =>
 		{
-			if (response.Code != 200)
-			{
-				onFail.Fire(response);
-				return;
-			}
 			item.Amount -= (int)amount;
 			item.AfterUseItem(item, amount, response);
-			onSuccess.Fire(response);
-		});
+		}, onSuccess, onFail);
 	}
 
 	/// <summary>
@@ -215,17 +209,11 @@ public class GameManager : Singleton<GameManager>
 	/// </summary>
 	public void BuyItem(Item item, uint amount, Action<Response> onSuccess, Action<Response> onFail)
 	{
-		RequestManager.Instance.Send("item.buy", ItemMessage(item, amount), (Response response) =>
+		SendItemRequest("item.buy", item, amount, (Response response) =>
 		{
-			if (response.Code != 200)
-			{
-				onFail.Fire(response);
-				return;
-			}
 			Game.Instance.GoldAmount -= item.GoldCost * amount;
 			item.Amount += (int)amount;
-			onSuccess.Fire(response);
-		});
+		}, onSuccess, onFail);
 	}
 
 	/// <summary>
@@ -234,15 +222,26 @@ public class GameManager : Singleton<GameManager>
 	/// </summary>
 	public void BuyAndUseItem(Item item, uint amount, Action<Response> onSuccess, Action<Response> onFail)
 	{
-		RequestManager.Instance.Send("item.buyAndUse", ItemMessage(item, amount), (Response response) =>
+		SendItemRequest("item.buyAndUse", item, amount, (Response response) =>
+		{
+			Game.Instance.GoldAmount -= item.GoldCost * amount;
+			item.AfterUseItem(item, amount, response);
+		}, onSuccess, onFail);
+	}
+
+	/// <summary>
+	/// Sends an item request; when the server accepts, applies its effect and then calls onSuccess.
+	/// </summary>
+	private void SendItemRequest(string route, Item item, uint amount, Action<Response> onAccepted, Action<Response> onSuccess, Action<Response> onFail)
+	{
+		RequestManager.Instance.Send(route, ItemMessage(item, amount), (Response response) =>
 		{
 			if (response.Code != 200)
 			{
 				onFail.Fire(response);
 				return;
 			}
-			Game.Instance.GoldAmount -= item.GoldCost * amount;
-			item.AfterUseItem(item, amount, response);
+			onAccepted(response);
 			onSuccess.Fire(response);
 		});
 	}

@@ -36,10 +36,15 @@ public class UIGrid : MonoBehaviour
     /// <summary>The children in order, leaving out inactive ones when hideInactive is set.</summary>
     public List<Transform> GetChildList()
     {
+        return ChildList(transform, hideInactive);
+    }
+
+    internal static List<Transform> ChildList(Transform parent, bool hideInactive)
+    {
         List<Transform> children = new List<Transform>();
-        for (int i = 0; i < transform.childCount; ++i)
+        for (int i = 0; i < parent.childCount; ++i)
         {
-            Transform child = transform.GetChild(i);
+            Transform child = parent.GetChild(i);
             if (!hideInactive || child.gameObject.activeSelf)
             {
                 children.Add(child);

@@ -11,16 +11,7 @@ public class UITable : MonoBehaviour
 
     public List<Transform> GetChildList()
     {
-        List<Transform> children = new List<Transform>();
-        for (int i = 0; i < transform.childCount; ++i)
-        {
-            Transform child = transform.GetChild(i);
-            if (!hideInactive || child.gameObject.activeSelf)
-            {
-                children.Add(child);
-            }
-        }
-        return children;
+        return UIGrid.ChildList(transform, hideInactive);
     }
 
     protected virtual void Start()
