@@ -38,7 +38,8 @@ public class AccountTests : EngineTest
 		Assert.Contains("\"method\":\"new\"", Server.LastRequest("connector.login").Message);
 
 		AccountManager.IsFbAuthentificated = true;
-		AccountManager.ResetData();
+		AccountManager.LogOutOfAccount();
+		EngineLoop.Run(0.5f);
 		Assert.False(AccountManager.IsLoggedIn());
 	}
 

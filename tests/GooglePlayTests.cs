@@ -106,6 +106,11 @@ public class GooglePlayTests : EngineTest
 		modal.SelectGooglePlayAccountOnClick();
 		Assert.Equal("google_play_services_button", modal.gpConfirmView.sourceIcon.spriteName);
 		Assert.Equal("Bob", modal.gpConfirmView.sourceName.text);
+
+		// Changing views keeps the modal open, so the choice connects the chosen account.
+		modal.ConfirmOnClick();
+		EngineLoop.Run(0.5f);
+		AssertConnected(modal, "gp-7");
 	}
 
 	[Fact]

@@ -239,6 +239,9 @@ public class WindowTests : UITest
 
 		kicked.SetActive(true);
 		Assert.True(GameManager.userHasBeenKicked);
+		EngineLoop.Run(5f);
+		kicked.SetActive(false);
+		kicked.SetActive(true);
 		EngineLoop.Run(9.5f);
 		Assert.True(window.IsInvoking("UpdateTimer"));
 		EngineLoop.Run(0.6f);
@@ -331,5 +334,10 @@ public class WindowTests : UITest
 		options.CopyCoordinates();
 		Assert.Equal("1876:55", GUIUtility.systemCopyBuffer);
 		Assert.False(options.gameObject.activeSelf);
+
+		// "Go to map" while the kingdom view is the open window leaves it open.
+		button.SendMessage("OnClick");
+		options.GoToMap();
+		Assert.True(manager.uiWindows.kingdomView.gameObject.activeSelf);
 	}
 }

@@ -111,6 +111,12 @@ public class WorldMapTests : UITest
 		Assert.Equal("Allies", map.factionInfo.factionName.text);
 		Assert.Equal("40/50 Flags available", map.factionInfo.availableFlags.text);
 		Assert.False(map.mapPositioner.GetComponent<BoxCollider>().enabled);
+
+		// The open map asks for the current round again every 5 seconds.
+		int asked = Server.Requests.FindAll(r => r.Route == "worldDomination.regions").Count;
+		EngineLoop.Run(5f);
+		Assert.Equal(asked + 1, Server.Requests.FindAll(r => r.Route == "worldDomination.regions").Count);
+		Assert.Equal(3, ConvertJson.ToInt32(Sent("worldDomination.regions").GetValue("round")));
 	}
 
 	[Fact]
@@ -198,6 +204,8 @@ public class WorldMapTests : UITest
 		Assert.True(map.investFlagsButton.isEnabled);
 
 		Server.SetReply("worldDomination.placeFlags", 200, "{\"flags\":{\"id\":5,\"totalFlags\":40,\"currentFlags\":15}}");
+		// The map's 5-second refresh of the round comes back with the flags placed.
+		Server.SetReply("worldDomination.regions", 200, Rows.Replace("30", "55"));
 		map.investFlagsButton.gameObject.SendMessage("OnClick");
 		Assert.False(map.investFlagsButton.isEnabled);
 		Assert.False(map.sliderHandle.isEnabled);

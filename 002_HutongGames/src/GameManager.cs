@@ -65,9 +65,17 @@ public class GameManager : Singleton<GameManager>
 		RequestManager.Instance.Send("account.create", message, callback);
 	}
 
+	/// <summary>
+	/// Signs out on the server; once it has, the sign-in markers are cleared before the callback runs.
+	/// </summary>
 	public void LogOutAccount(Action<Response> callback)
 	{
-		RequestManager.Instance.Send("account.logout", new Dictionary<string, object>(), callback);
+		RequestManager.Instance.Send("account.logout", new Dictionary<string, object>(), (Response response) =>
+		{
+			if (response.Code == 200)
+				AccountManager.ResetData();
+			callback.Fire(response);
+		});
 	}
 
 	/// <summary>

@@ -10,6 +10,7 @@ public class UIKickedFromServer : MonoBehaviour
 		// The countdown starts at 10 seconds each time the window is enabled.
 		secondsLeft = 10;
 		GameManager.userHasBeenKicked = true;
+		CancelInvoke("UpdateTimer");
 		InvokeRepeating("UpdateTimer", 1f, 1f);
 	}
 

@@ -20,7 +20,8 @@ public class UIModal : Singleton<UIModal>
 	}
 
 	/// <summary>
-	/// Shows the modal after the delay; on top of the open modals, or alone when not.
+	/// Shows the modal after the delay; on top of the open modals, or alone when not. A modal already open stays
+	/// shown.
 	/// </summary>
 	public void Show(GameObject modal, float delay, bool onTop)
 	{
@@ -29,7 +30,7 @@ public class UIModal : Singleton<UIModal>
 		else
 		{
 			if (!onTop)
-				HideAll();
+				HideAllBut(modal);
 			openModals.Remove(modal);
 			openModals.Add(modal);
 			NGUITools.SetActive(modal, true);
@@ -54,8 +55,16 @@ public class UIModal : Singleton<UIModal>
 
 	public void HideAll()
 	{
+		HideAllBut(null);
+	}
+
+	private void HideAllBut(GameObject kept)
+	{
 		foreach (GameObject modal in openModals.ToArray())
-			Hide(modal, 0f);
+		{
+			if (modal != kept)
+				Hide(modal, 0f);
+		}
 	}
 
 	private IEnumerator After(float delay, System.Action action)

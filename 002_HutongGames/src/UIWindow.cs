@@ -52,6 +52,7 @@ public class UIWindow : MonoBehaviour
 			if (shown != null)
 				NGUITools.SetActive(shown.gameObject, false);
 		}
+		mHistory.Remove(panel);
 		Show(panel, true);
 	}
 

@@ -126,6 +126,8 @@ public class UIWorldMap : MonoBehaviour
 		}
 		roundsPopup.items = rounds;
 		updateMap = true;
+		if (eventType == WorldDominationEventType.Active)
+			StartCoroutine (UpdateMapStatus ());
 
 		// IDeductFlags turns this collider on while flags animate, so it is reset here in case the
 		// screen was closed mid-animation.
