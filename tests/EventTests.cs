@@ -26,7 +26,7 @@ public class EventTests : UITest
 		"\"2\":{\"owner\":2,\"defenderFlags\":40,\"attackerFlags\":0,\"status\":\"held\"}}}";
 
 	private readonly GameManager manager;
-	private readonly UICurrentEvent screen;
+	internal readonly UICurrentEvent screen;
 	private readonly UIGameEventLeaderboardPrizes prizes;
 
 	private class TestItem : Item
@@ -109,12 +109,12 @@ public class EventTests : UITest
 			"\"winnerPrizes\":{\"prize1\":{\"items\":[{\"amount\":2,\"id\":\"27\"}]}},\"prizesTop100SecondPlace\":{\"1\":[{\"amount\":9,\"id\":\"26\"}]}," + Prizes)));
 	}
 
-	private static AllianceGameEvent Alliance()
+	internal static AllianceGameEvent Alliance()
 	{
 		return new AllianceGameEvent(JSON.Parse(Event("Gather", "gather", "\"howToEarnPoints\":{},\"points\":50," + Prizes)));
 	}
 
-	private void Open(GameEvent ev, double at = 3600.5)
+	internal void Open(GameEvent ev, double at = 3600.5)
 	{
 		At(at);
 		Game.Instance.GameEvents = new List<GameEvent> { ev };

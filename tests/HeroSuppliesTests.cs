@@ -33,7 +33,7 @@ public class HeroSuppliesTests : UITest
 		return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + (long)(seconds * 1000);
 	}
 
-	private static SuppliesItemState Supply(int level, int owned, int slot, long finishAt)
+	internal static SuppliesItemState Supply(int level, int owned, int slot, long finishAt)
 	{
 		SuppliesItemState item = new SuppliesItemState { SuppliesId = 3, CurrentLevel = level, ItemsOwned = owned, SlotId = slot, IsEquipped = slot > 0, FinishAt = finishAt };
 		Game.Instance.HeroCurrentSupplies.CurrentSuppliesItems.Add(item);
@@ -149,7 +149,7 @@ public class HeroSuppliesTests : UITest
 	/// <summary>
 	/// The overlay on a hidden panel with its detail row prefab (three labels), over the signed-in game.
 	/// </summary>
-	private static UIUpgradeSuppliesOverlay Overlay()
+	internal static UIUpgradeSuppliesOverlay Overlay()
 	{
 		UIUpgradeSuppliesOverlay overlay = Hidden<UIUpgradeSuppliesOverlay>();
 		overlay.gameObject.AddComponent<UIPanel>();

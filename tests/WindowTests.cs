@@ -100,35 +100,6 @@ public class WindowTests : UITest
 	}
 
 	[Fact]
-	public void HallOfWarBadgesCountRalliesAndFollowUpdates()
-	{
-		GameManager manager = SignedIn();
-		Game.Instance.Rallies = new List<Rally> { new Rally(), new Rally() };
-		UIHallOfWarWindow window = Hidden<UIHallOfWarWindow>();
-		GameObject warHolder = Child(window.gameObject, "warHolder");
-		GameObject defenseHolder = Child(window.gameObject, "defenseHolder");
-		window.warRallyTabNotification.transform.SetParent(warHolder.transform, false);
-		window.defenseRallyTabNotification.transform.SetParent(defenseHolder.transform, false);
-
-		window.gameObject.SetActive(true);
-		Assert.True(warHolder.activeSelf);
-		Assert.Equal("2", window.warRallyTabNotification.text);
-		Assert.False(defenseHolder.activeSelf);
-
-		Server.SetReply("rally.list", 200, "{\"rallies\":[],\"defensiveRallies\":[{},{},{}]}");
-		manager.RequestRallies();
-		EngineLoop.Run(0.3f);
-		Assert.False(warHolder.activeSelf);
-		Assert.True(defenseHolder.activeSelf);
-		Assert.Equal("3", window.defenseRallyTabNotification.text);
-
-		SetUser(false);
-		window.gameObject.SetActive(false);
-		window.gameObject.SetActive(true);
-		Assert.False(defenseHolder.activeSelf);
-	}
-
-	[Fact]
 	public void VaultShowsCapacitiesOfTheActiveBuildingsLevel()
 	{
 		GameManager.buildingTiles = new Dictionary<int, Building> { { 4, new Farm(4) { Level = 3 } } };
@@ -143,27 +114,6 @@ public class WindowTests : UITest
 		UIVault vault = Add<UIVault>();
 		Assert.Equal(new[] { "12,000", "11,000", "9,000", "500", "-" },
 			new[] { vault.foodLabel.text, vault.woodLabel.text, vault.stoneLabel.text, vault.ironLabel.text, vault.silverLabel.text });
-	}
-
-	[Fact]
-	public void WatchtowerListsIncomingMarchesAndTheEmptyNotice()
-	{
-		GameManager manager = SignedIn();
-		UIWatchtower tower = Hidden<UIWatchtower>();
-		GameObject scroll = Child(tower.gameObject, "scroll");
-		scroll.AddComponent<UIScrollView>();
-		tower.grid.transform.SetParent(scroll.transform, false);
-		tower.prefab = Prefab<UIIncomingMarchMenuItem>();
-
-		tower.gameObject.SetActive(true);
-		EngineLoop.Run(0.3f);
-		Assert.True(tower.noMarches.activeSelf);
-
-		Server.SetReply("march.incoming", 200, "{\"marches\":[{\"userName\":\"Bors\"},{\"userName\":\"Cai\"}]}");
-		manager.RequestIncomingMarches();
-		EngineLoop.Run(0.5f);
-		Assert.Equal(new[] { "Bors", "Cai" }, Texts<UIIncomingMarchMenuItem>(tower.grid.transform, r => r.nameLabel));
-		Assert.False(tower.noMarches.activeSelf);
 	}
 
 	[Fact]

@@ -25,6 +25,12 @@ public class GameManager : Singleton<GameManager>
 
 	void Start()
 	{
+		RequestManager.Instance.OnPush("push.rallies", ReceiveRallies);
+		RequestManager.Instance.OnPush("push.incomingMarches", ReceiveIncomingMarches);
+		RequestManager.Instance.OnPush("push.eventPoints", ReceiveEventPoints);
+		RequestManager.Instance.OnPush("push.kick", ReceiveKick);
+		RequestManager.Instance.OnPush("push.suppliesUpgraded", ReceiveSuppliesUpgraded);
+		RequestManager.Instance.OnPush("push.equipmentUpgraded", ReceiveEquipmentUpgraded);
 		InitGame();
 	}
 
@@ -336,34 +342,83 @@ public class GameManager : Singleton<GameManager>
 	public List<IncomingMarch> PlayerIncomingMarches = new List<IncomingMarch>();
 
 	/// <summary>
-	/// Asks the server for the alliance's rallies and defensive rallies; on the reply Game holds them
-	/// and UpdateRally fires.
+	/// The server's push of the alliance's rallies and defensive rallies: Game holds them and UpdateRally fires.
 	/// </summary>
-	public void RequestRallies()
+	private void ReceiveRallies(JSONNode body)
 	{
-		RequestManager.Instance.Send("rally.list", new Dictionary<string, object>(), (Response response) =>
-		{
-			if (response.Code != 200)
-				return;
-			Game.Instance.Rallies = ReadList(response.Message, "rallies", node => new Rally());
-			Game.Instance.DefensiveRallies = ReadList(response.Message, "defensiveRallies", node => new Rally());
-			UpdateRally.Fire();
-		});
+		Game.Instance.Rallies = ReadList(body, "rallies", node => new Rally());
+		Game.Instance.DefensiveRallies = ReadList(body, "defensiveRallies", node => new Rally());
+		UpdateRally.Fire();
 	}
 
 	/// <summary>
-	/// Asks the server for the marches coming to the player's city; on the reply
-	/// PlayerIncomingMarches holds them and UpdateIncomingMarches fires.
+	/// The server's push of the marches coming to the player's city: PlayerIncomingMarches holds them and
+	/// UpdateIncomingMarches fires.
 	/// </summary>
-	public void RequestIncomingMarches()
+	private void ReceiveIncomingMarches(JSONNode body)
 	{
-		RequestManager.Instance.Send("march.incoming", new Dictionary<string, object>(), (Response response) =>
+		PlayerIncomingMarches = ReadList(body, "marches", node => new IncomingMarch(node));
+		UpdateIncomingMarches.Fire();
+	}
+
+	/// <summary>
+	/// The server's push of a running event's points: "kind" names the event's type, its points stand as in the
+	/// event's own JSON ("points", or "solo" and "alliance" each with "points" for a kingdom-versus-kingdom event).
+	/// The event of that kind in Game takes them and UpdateEventPoints fires.
+	/// </summary>
+	private void ReceiveEventPoints(JSONNode body)
+	{
+		GameEvent.EventType kind = (GameEvent.EventType)Enum.Parse(typeof(GameEvent.EventType), ConvertJson.ToString(body.GetValue("kind")));
+		switch (Game.Instance.GameEvents == null ? null : Game.Instance.GameEvents.Find(e => e.GameEventType == kind))
 		{
-			if (response.Code != 200)
-				return;
-			PlayerIncomingMarches = ReadList(response.Message, "marches", node => new IncomingMarch(node));
-			UpdateIncomingMarches.Fire();
-		});
+			case UserGameEvent user:
+				SetPoints(user.Details, body);
+				break;
+			case AllianceGameEvent alliance:
+				SetPoints(alliance.Details, body);
+				break;
+			case WorldDominationEvent worldDomination:
+				SetPoints(worldDomination.Details, body);
+				break;
+			case KvKGameEvent kvk:
+				SetPoints(kvk.SoloDetails, body.GetValue("solo"));
+				SetPoints(kvk.AllianceDetails, body.GetValue("alliance"));
+				break;
+		}
+		UpdateEventPoints.Fire();
+	}
+
+	private static void SetPoints(GameEventComponent details, object json)
+	{
+		if (details != null && json is JSONNode)
+			details.Points = ConvertJson.ToInt32(((JSONNode)json).GetValue("points"));
+	}
+
+	/// <summary>
+	/// The server's push that it has closed this session: the kicked-from-server window shows.
+	/// </summary>
+	private void ReceiveKick(JSONNode body)
+	{
+		UIModal.Instance.Show(uiModals.uiKickedFromServer);
+	}
+
+	/// <summary>
+	/// The server's push that the supply upgrade has finished: its timer and in-progress mark are cleared.
+	/// </summary>
+	private void ReceiveSuppliesUpgraded(JSONNode body)
+	{
+		Game.Instance.UpgradeSuppliesTimer = null;
+		Game.Instance.HeroCurrentSupplies.UpgradingItem = null;
+		isSupplyUpgradeInProgress = false;
+	}
+
+	/// <summary>
+	/// The server's push that the equipment upgrade has finished: its timer and in-progress mark are cleared.
+	/// </summary>
+	private void ReceiveEquipmentUpgraded(JSONNode body)
+	{
+		Game.Instance.UpgradeEquipmentTimer = null;
+		isEquipmentUpgradeInProgress = false;
 	}
 
 	private static List<T> ReadList<T>(JSONNode json, string key, Func<JSONNode, T> read)

@@ -57,6 +57,14 @@ public class RequestManager : Singleton<RequestManager>
 		callback.Fire(response);
 	}
 
+	/// <summary>
+	/// Hands the body of each push the server sends on the route to the handler.
+	/// </summary>
+	public void OnPush(string route, Action<JSONNode> handler)
+	{
+		Client.on(route, (string body) => handler(JSON.Parse(body)));
+	}
+
 	public void CheckConnectionToMasterServer(Action onFail, Action onSuccess)
 	{
 		Send("master.check", new Dictionary<string, object>(), (Response response) =>

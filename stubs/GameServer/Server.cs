@@ -1,6 +1,6 @@
 // Stand-in for the game's server (not rebuilt): answers each route with the reply a test or the example set
-// (default: code 200 and an empty object), keeps every request and packet it received, and sends a heartbeat to the
-// connected clients when a test says.
+// (default: code 200 and an empty object), keeps every request and packet it received, and sends a heartbeat or a
+// push to the connected clients when a test or the example says.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -20,6 +20,8 @@ namespace GameServer
         public static readonly List<string> Packets = new List<string>();
 
         private static readonly List<System.Action> clients = new List<System.Action>();
+
+        private static readonly List<System.Action<string, string>> pushClients = new List<System.Action<string, string>>();
 
         /// <summary>Sets the reply to a route; the last one set for a route stays until another is set.</summary>
         public static void SetReply(string route, int code, string body)
@@ -49,10 +51,11 @@ namespace GameServer
             return Requests.FindLast(r => r.Route == route);
         }
 
-        /// <summary>A client connects; it is handed each heartbeat the server sends.</summary>
-        public static void Connect(System.Action onHeartbeat)
+        /// <summary>A client connects; it is handed each heartbeat and each push (route, body) the server sends.</summary>
+        public static void Connect(System.Action onHeartbeat, System.Action<string, string> onPush)
         {
             clients.Add(onHeartbeat);
+            pushClients.Add(onPush);
         }
 
         /// <summary>Test hook: the server sends a heartbeat to every connected client.</summary>
@@ -62,9 +65,17 @@ namespace GameServer
                 client();
         }
 
+        /// <summary>The server sends a push on the route to every connected client.</summary>
+        public static void Push(string route, string body)
+        {
+            foreach (System.Action<string, string> client in pushClients.ToArray())
+                client(route, body);
+        }
+
         public static void Reset()
         {
             clients.Clear();
+            pushClients.Clear();
             replies.Clear();
             Requests.Clear();
             Packets.Clear();
