@@ -102,10 +102,13 @@ public class EventTests : UITest
 		return "{\"title\":\"" + title + "\",\"type\":\"" + type + "\"," + Dates + rest + "}";
 	}
 
-	private static WorldDominationEvent Wd(int faction)
+	/// <summary>
+	/// A world-domination event; points and amounts are its howToEarnPoints and howToEarnPointsRequirements.
+	/// </summary>
+	private static WorldDominationEvent Wd(int faction, string points = "\"trainTier1\":2,\"killTier1\":5", string amounts = "\"trainTier1\":100,\"killTier1\":20")
 	{
 		return new WorldDominationEvent(JSON.Parse(Event("World domination", "flags", "\"id\":5,\"roundDuration\":3600,\"totalRounds\":5," +
-			"\"faction\":" + faction + ",\"howToEarnPoints\":{\"trainTier1\":2,\"killTier1\":5},\"howToEarnPointsRequirements\":{\"trainTier1\":100,\"killTier1\":20}," +
+			"\"faction\":" + faction + ",\"howToEarnPoints\":{" + points + "},\"howToEarnPointsRequirements\":{" + amounts + "}," +
 			"\"winnerPrizes\":{\"prize1\":{\"items\":[{\"amount\":2,\"id\":\"27\"}]}},\"prizesTop100SecondPlace\":{\"1\":[{\"amount\":9,\"id\":\"26\"}]}," + Prizes)));
 	}
 
@@ -121,6 +124,19 @@ public class EventTests : UITest
 		screen.OpenEvent(ev);
 		screen.gameObject.SetActive(true);
 		EngineLoop.Run(0.3f);
+	}
+
+	/// <summary>
+	/// The window listing the contested regions or a category's requirements.
+	/// </summary>
+	private UIGameEventShowMoreWorldDomination ShowMore()
+	{
+		UIGameEventShowMoreWorldDomination more = Hidden<UIGameEventShowMoreWorldDomination>();
+		more.gameObject.AddComponent<UIPanel>();
+		Row<UIGameEventRegionIsContested>(more.contestedRegionComponent);
+		Row<UIGameEventPointListing>(more.pointsListing);
+		manager.uiScripts.uiShowMoreWorldDomination = more;
+		return more;
 	}
 
 	private List<string> Blocks()
@@ -254,7 +270,7 @@ public class EventTests : UITest
 	public void PickerOpensTheKvKEventWithItsHeaderSoloAndAllianceSections()
 	{
 		Game.Instance.Kingdoms = new KingdomsHandler((JSONArray)JSON.Parse("{\"k\":[{\"id\":1,\"displayId\":11},{\"id\":2,\"displayId\":12}]}").GetValue("k"));
-		KvKGameEvent kvk = new KvKGameEvent(JSON.Parse(Event("Kingdom war", "kill", "\"myKingdom\":1,\"otherKingdom\":2,\"howToEarnPoints\":{\"killTier1\":5}," +
+		KvKGameEvent kvk = new KvKGameEvent(JSON.Parse(Event("Kingdom war", "kill", "\"myKingdom\":1,\"otherKingdom\":2,\"howToEarnPoints\":{\"trainTier4\":5}," +
 			"\"solo\":{\"points\":150," + Prizes + "},\"alliance\":{\"points\":250," + Prizes + "}")));
 		Game.Instance.GameEvents = new List<GameEvent> { Alliance(), kvk };
 		manager.uiScripts.uiGameEvent.currentEvent = screen;
@@ -281,7 +297,7 @@ public class EventTests : UITest
 		Click(Block<UIGameEventDescription>(2).button);
 		Assert.True(screen.kvkEventHowItWorks.gameObject.activeSelf);
 		Assert.Equal("Kingdom war", screen.kvkEventHowItWorks.title.text);
-		Assert.Equal(new[] { "Kill 1 tier 1 troops" }, Texts<UIGameEventPointListing>(screen.kvkEventHowItWorks.grid.transform, r => r.pointEventTitle));
+		Assert.Equal(new[] { "Train 1 tier 4 troops" }, Texts<UIGameEventPointListing>(screen.kvkEventHowItWorks.grid.transform, r => r.pointEventTitle));
 
 		Click(Block<UIGameEventEventLeaders>(10).button);
 		Assert.Equal("Top 10 alliance prizes", prizes.title.text);
@@ -316,7 +332,7 @@ public class EventTests : UITest
 		Assert.Equal("1/24 Regions controlled", regions.regionsOwned.text);
 		Assert.Equal(1, regions.grid.transform.childCount);
 		Assert.False(regions.showMore.gameObject.activeSelf);
-		Assert.Equal(new[] { "FlagsTrainRequirement", "FlagsKillRequirement" },
+		Assert.Equal(new[] { "Train troops", "Kill troops" },
 			Texts<UIGameEventPointCategoryListing>(Block<UIGameEventPointsCategory>(5).grid.transform, r => r.pointEventTitle));
 		UIGameEventPrizes tiers = Block<UIGameEventPrizes>(6);
 		Assert.Equal("Prizes for the winning faction", tiers.tooltip.text);
@@ -347,6 +363,27 @@ public class EventTests : UITest
 		EngineLoop.Run(2f);
 		Assert.Equal(3, ConvertJson.ToInt32(JSON.Parse(Server.LastRequest("worldDomination.regions").Message).GetValue("round")));
 		Assert.Equal("3/5", timer.currentRound.text);
+	}
+
+	[Fact]
+	public void WorldDominationTitlesEveryScoreAndRequirementRowOfAnEventWithAllItsKeys()
+	{
+		// The requirement keys the game fixes: the training tiers of its sample event, and a monster level.
+		Server.SetReply("worldDomination.regions", 200, Rows);
+		UIGameEventShowMoreWorldDomination more = ShowMore();
+		Open(Wd(1, "\"trainTier1\":2,\"trainTier2\":20,\"trainTier3\":50,\"trainTier4\":150,\"defeatMonster5\":40",
+			"\"trainTier1\":100,\"trainTier2\":10,\"trainTier3\":5,\"trainTier4\":1,\"defeatMonster5\":3"));
+
+		Transform categories = Block<UIGameEventPointsCategory>(5).grid.transform;
+		Assert.Equal(new[] { "Train troops", "Defeat monsters" }, Texts<UIGameEventPointCategoryListing>(categories, r => r.pointEventTitle));
+		List<string> rows = new List<string>();
+		foreach (Transform category in categories)
+		{
+			Click(category.GetComponent<UIGameEventPointCategoryListing>().moreButton);
+			rows.AddRange(Texts<UIGameEventPointListing>(more.table.transform, r => r.pointEventTitle));
+		}
+		Assert.Equal(new[] { "Train 100 tier 1 troops", "Train 10 tier 2 troops", "Train 5 tier 3 troops", "Train 1 tier 4 troops",
+			"Defeat a level 5 monster" }, rows);
 	}
 
 	[Fact]
@@ -433,11 +470,7 @@ public class EventTests : UITest
 		}
 		regions[0].BonusType = Bonuses.Type.TroopAttack;
 		regions[0].BonusAmount = 5;
-		UIGameEventShowMoreWorldDomination more = Hidden<UIGameEventShowMoreWorldDomination>();
-		more.gameObject.AddComponent<UIPanel>();
-		Row<UIGameEventRegionIsContested>(more.contestedRegionComponent);
-		Row<UIGameEventPointListing>(more.pointsListing);
-		manager.uiScripts.uiShowMoreWorldDomination = more;
+		UIGameEventShowMoreWorldDomination more = ShowMore();
 		UIGameEventRegionsStatus status = Add<UIGameEventRegionsStatus>();
 		status.contestedRegionComponent.gameObject.AddComponent<UIWidget>();
 		status.grid.gameObject.AddComponent<UIAnchor>();

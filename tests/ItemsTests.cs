@@ -107,7 +107,7 @@ public class ItemsTests : EngineTest
 	{
 		Server.SetReply("item.use", 200, "{}");
 		string[] types = { "daily", "alliance", "vip", "Daily" };
-		string[] titles = { "Refresh daily missions", "Refresh alliance missions", "Refresh VIP missions", string.Empty };
+		string[] titles = { "Refresh daily missions", "Refresh alliance missions", "Refresh VIP missions", "Refresh missions" };
 		string[] icons = { "refresh_Daily", "refresh_Alliance", "refresh_Vip", "refresh_None" };
 		for (int i = 0; i < types.Length; i++)
 		{

@@ -64,39 +64,28 @@ public class WindowTests : UITest
 	}
 
 	[Fact]
-	public void BuffsShowEachCategoryAndItsBonusValues()
+	public void BuffsShowAHeaderAndANameForEveryCategoryAndBonusOfTheGamesTables()
 	{
-		Dictionary<string, int[]> categories = Bonuses.Categories;
-		string[] names = Bonuses.Names;
-		try
-		{
-			Bonuses.Categories = new Dictionary<string, int[]> { { "Economy", new[] { 0, 1 } } };
-			Bonuses.Names = new[] { "FoodProductionBonus", "WoodProductionBonus" };
-			Game.Instance.Bonuses = new Bonuses { Values = { { (Bonuses.Type)0, 12.7f }, { (Bonuses.Type)1, 1500f } } };
-			UIBuffsWindow window = Hidden<UIBuffsWindow>();
-			window.categoryPrefab = Prefab<UIBuffCategory>();
-			window.bonusPrefab = Prefab<UIBuffBonus>();
+		Game.Instance.Bonuses = new Bonuses { Values = { { Bonuses.Type.TroopAttack, 12.7f }, { Bonuses.Type.TroopDefense, 1500f } } };
+		UIBuffsWindow window = Hidden<UIBuffsWindow>();
+		window.categoryPrefab = Prefab<UIBuffCategory>();
+		window.bonusPrefab = Prefab<UIBuffBonus>();
 
-			window.gameObject.SetActive(true);
-			List<Transform> rows = window.table.GetChildList();
-			Assert.Equal(3, rows.Count);
-			Assert.Equal("Economy", rows[0].GetComponent<UIBuffCategory>().categoryLabel.text);
-			Assert.Equal(new[] { "Food production", "Wood production" }, new[] { rows[1], rows[2] }.Select(r => r.GetComponent<UIBuffBonus>().bonusNameLabel.text));
-			Assert.Equal("12%", rows[1].GetComponent<UIBuffBonus>().bonusValueLabel.text);
-			Assert.Equal("1,500%", rows[2].GetComponent<UIBuffBonus>().bonusValueLabel.text);
+		window.gameObject.SetActive(true);
+		List<Transform> rows = window.table.GetChildList();
+		Assert.Equal(new[] { "Combat", "Troop attack", "Troop defense", "Troop health", "March speed", "Development", "Training speed",
+			"Research speed", "Construction speed", "Resources", "Gathering speed", "Food production", "Wood production", "Stone production",
+			"Iron production", "Silver production" }, rows.Select(r => r.GetComponent<UIBuffCategory>() != null
+			? r.GetComponent<UIBuffCategory>().categoryLabel.text : r.GetComponent<UIBuffBonus>().bonusNameLabel.text));
+		Assert.Equal("12%", rows[1].GetComponent<UIBuffBonus>().bonusValueLabel.text);
+		Assert.Equal("1,500%", rows[2].GetComponent<UIBuffBonus>().bonusValueLabel.text);
 
-			Game.Instance.Bonuses = new Bonuses { Values = { { (Bonuses.Type)0, 20f } } };
-			window.gameObject.SetActive(false);
-			window.gameObject.SetActive(true);
-			Assert.Equal(3, window.table.GetChildList().Count);
-			Assert.Equal("20%", rows[1].GetComponent<UIBuffBonus>().bonusValueLabel.text);
-			Assert.Equal("0%", rows[2].GetComponent<UIBuffBonus>().bonusValueLabel.text);
-		}
-		finally
-		{
-			Bonuses.Categories = categories;
-			Bonuses.Names = names;
-		}
+		Game.Instance.Bonuses = new Bonuses { Values = { { Bonuses.Type.TroopAttack, 20f } } };
+		window.gameObject.SetActive(false);
+		window.gameObject.SetActive(true);
+		Assert.Equal(16, window.table.GetChildList().Count);
+		Assert.Equal("20%", rows[1].GetComponent<UIBuffBonus>().bonusValueLabel.text);
+		Assert.Equal("0%", rows[2].GetComponent<UIBuffBonus>().bonusValueLabel.text);
 	}
 
 	[Fact]
