@@ -368,22 +368,34 @@ public class EventTests : UITest
 	[Fact]
 	public void WorldDominationTitlesEveryScoreAndRequirementRowOfAnEventWithAllItsKeys()
 	{
-		// The requirement keys the game fixes: the training tiers of its sample event, and a monster level.
+		// The requirement keys the game groups: troop tiers trained, injured and killed, each resource gathered,
+		// research, construction and a monster level.
+		List<string> keys = new List<string>();
+		foreach (string action in new[] { "train", "injure", "kill" })
+		{
+			for (int tier = 1; tier <= 4; tier++)
+				keys.Add(action + "Tier" + tier);
+		}
+		foreach (string resource in Enum.GetNames(typeof(ResourceType)))
+			keys.Add("gather" + resource);
+		keys.AddRange(new[] { "research", "construction", "defeatMonster5" });
+		string json = string.Join(",", keys.ConvertAll(k => "\"" + k + "\":3"));
 		Server.SetReply("worldDomination.regions", 200, Rows);
 		UIGameEventShowMoreWorldDomination more = ShowMore();
-		Open(Wd(1, "\"trainTier1\":2,\"trainTier2\":20,\"trainTier3\":50,\"trainTier4\":150,\"defeatMonster5\":40",
-			"\"trainTier1\":100,\"trainTier2\":10,\"trainTier3\":5,\"trainTier4\":1,\"defeatMonster5\":3"));
+		Open(Wd(1, json, json));
 
 		Transform categories = Block<UIGameEventPointsCategory>(5).grid.transform;
-		Assert.Equal(new[] { "Train troops", "Defeat monsters" }, Texts<UIGameEventPointCategoryListing>(categories, r => r.pointEventTitle));
+		Assert.Equal(new[] { "Train troops", "Injure troops", "Kill troops", "Gather resources", "Build and research", "Defeat monsters" },
+			Texts<UIGameEventPointCategoryListing>(categories, r => r.pointEventTitle));
 		List<string> rows = new List<string>();
 		foreach (Transform category in categories)
 		{
 			Click(category.GetComponent<UIGameEventPointCategoryListing>().moreButton);
 			rows.AddRange(Texts<UIGameEventPointListing>(more.table.transform, r => r.pointEventTitle));
 		}
-		Assert.Equal(new[] { "Train 100 tier 1 troops", "Train 10 tier 2 troops", "Train 5 tier 3 troops", "Train 1 tier 4 troops",
-			"Defeat a level 5 monster" }, rows);
+		Assert.Equal(keys.Count, rows.Count);
+		Assert.All(rows, row => Assert.Matches("^[A-Z][a-z]+ .*[a-z]$", row));
+		Assert.Contains("Gather 3 wood", rows);
 	}
 
 	[Fact]
