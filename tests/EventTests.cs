@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using GameServer;
 using SimpleJson;
 using UnityEngine;
@@ -54,13 +53,7 @@ public class EventTests : UITest
 		manager.uiScripts.uiGameEventLeaderboardPrizes = prizes;
 
 		// The screen's block prefabs are widgets; its rows are widgets carrying their scripts.
-		screen = Hidden<UICurrentEvent>();
-		screen.eventTimerWDPrefab = Hidden<UIGameEventTimerWD>("eventTimerWDPrefab");
-		foreach (FieldInfo f in typeof(UICurrentEvent).GetFields())
-		{
-			if (typeof(UIGameEventBlock).IsAssignableFrom(f.FieldType))
-				((Component)f.GetValue(screen)).gameObject.AddComponent<UIWidget>();
-		}
+		screen = EventScreen();
 		Child(screen.eventHeaderPrefab.gotoButton.gameObject, "Label").AddComponent<UILabel>();
 		Row<UIGameEventPointListing>(screen.scorePointsPrefab.rowPrefab);
 		Row<UIGameEventLeaderboardsPrizeDisplay>(screen.eventLeadersPrizesPrefab.rowPrefab);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using GameServer;
 using SimpleJson;
 using UnityEngine;
@@ -33,6 +34,21 @@ public abstract class UITest : EngineTest
 		GameObject go = new GameObject(name);
 		go.transform.SetParent(parent.transform, false);
 		return go;
+	}
+
+	/// <summary>
+	/// A hidden current-event screen whose block prefabs are widgets (the world-domination timer carrying its own script).
+	/// </summary>
+	protected static UICurrentEvent EventScreen()
+	{
+		UICurrentEvent screen = Hidden<UICurrentEvent>();
+		screen.eventTimerWDPrefab = Hidden<UIGameEventTimerWD>("eventTimerWDPrefab");
+		foreach (FieldInfo f in typeof(UICurrentEvent).GetFields())
+		{
+			if (typeof(UIGameEventBlock).IsAssignableFrom(f.FieldType))
+				((Component)f.GetValue(screen)).gameObject.AddComponent<UIWidget>();
+		}
+		return screen;
 	}
 
 	protected static void SetUser(bool inAlliance)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SimpleJson;
 
 /// <summary>
 /// The player's bonuses in percent, by bonus type; each type's text is the term "HeroSkill" and
@@ -44,6 +45,19 @@ public class Bonuses
 	/// The server's bonus values in percent, by type.
 	/// </summary>
 	public Dictionary<Type, float> Values = new Dictionary<Type, float>();
+
+	public Bonuses()
+	{
+	}
+
+	/// <summary>
+	/// Reads the server's values by type number: {"0": 12.5, ...}.
+	/// </summary>
+	public Bonuses(JSONNode json)
+	{
+		foreach (KeyValuePair<string, JSONNode> bonus in json.NodesWithKeys)
+			Values[(Type)ConvertJson.ToInt32(bonus.Key)] = ConvertJson.ToFloat(bonus.Value);
+	}
 
 	public float GetBonusValue(Type type)
 	{

@@ -1,4 +1,5 @@
 using System;
+using SimpleJson;
 
 /// <summary>
 /// The building kinds by type number, and which stand in the city (urban) rather than in its fields (rural).
@@ -22,6 +23,17 @@ public static class BuildingsTypes
 
 	// The resource buildings (their IsResourceType), which stand in the fields.
 	private static readonly BuildingsEnum[] Rural = { BuildingsEnum.House, BuildingsEnum.Farm, BuildingsEnum.LumberCamp, BuildingsEnum.IronMine };
+
+	/// <summary>
+	/// The server's building {"type", "tile", "level"}, of the class its kind names.
+	/// </summary>
+	public static Building Read(JSONNode json)
+	{
+		BuildingsEnum kind = (BuildingsEnum)ConvertJson.ToInt32(json.GetValue("type"));
+		Building building = (Building)Activator.CreateInstance(Type.GetType(kind.ToString()), ConvertJson.ToInt32(json.GetValue("tile")));
+		building.Level = ConvertJson.ToInt32(json.GetValue("level"));
+		return building;
+	}
 
 	/// <summary>
 	/// The key is a kind's name in lower case.

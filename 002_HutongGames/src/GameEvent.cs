@@ -57,4 +57,22 @@ public abstract class GameEvent
 	}
 
 	public abstract void ResetPoints();
+
+	/// <summary>
+	/// The server's event of its "kind": "alliance", "kvk", "worldDomination", otherwise the player's own.
+	/// </summary>
+	public static GameEvent Read(JSONNode json)
+	{
+		switch (ConvertJson.ToString(json.GetValue("kind")))
+		{
+			case "alliance":
+				return new AllianceGameEvent(json);
+			case "kvk":
+				return new KvKGameEvent(json);
+			case "worldDomination":
+				return new WorldDominationEvent(json);
+			default:
+				return new UserGameEvent(json);
+		}
+	}
 }

@@ -38,7 +38,7 @@ public class GameManager : Singleton<GameManager>
 
 	/// <summary>
 	/// Signs in as the parameters say; a new session first drops the current game state. On success the reply's
-	/// player becomes Game.Instance.User.
+	/// player becomes Game.Instance.User, and its other sections fill the rest of Game.
 	/// </summary>
 	public void InitGame(LoginParams loginParams, bool newSession)
 	{
@@ -56,7 +56,113 @@ public class GameManager : Singleton<GameManager>
 			if (loginParams.Method == "email")
 				AccountManager.accountEmail = loginParams.Email;
 			Game.Instance.User = new User((JSONNode)response.Message.GetValue("user"));
+			ReadGameState(response.Message);
 		});
+	}
+
+	/// <summary>
+	/// Fills Game from the sign-in reply's sections (the README lists them); a section the reply lacks leaves its
+	/// member as it was. The clock comes first and the equipment and supplies before what is read against them.
+	/// </summary>
+	private void ReadGameState(JSONNode reply)
+	{
+		Game game = Game.Instance;
+		void Section(string key, Action<object> read)
+		{
+			object value;
+			if (reply.TryGetValue(key, out value))
+				read(value);
+		}
+		List<T> Each<T>(object array, Func<JSONNode, T> read)
+		{
+			List<T> list = new List<T>();
+			foreach (JSONNode json in (JSONArray)array)
+				list.Add(read(json));
+			return list;
+		}
+
+		Section("serverTime", v => game.TimeOffset = DateTimeOffset.FromUnixTimeMilliseconds(ConvertJson.ToInt64(v)) - DateTimeOffset.UtcNow);
+		Section("kingdoms", v => game.Kingdoms = new KingdomsHandler((JSONArray)v));
+		Section("warZoneRadius", v => game.WarZoneRadius = ConvertJson.ToFloat(v));
+		Section("regionBonuses", v =>
+		{
+			JSONArray bonuses = (JSONArray)v;
+			for (int i = 0; i < bonuses.Count; i++)
+			{
+				game.RegionsWorldDomination[i].BonusType = (Bonuses.Type)ConvertJson.ToInt32(bonuses[i].GetValue("type"));
+				game.RegionsWorldDomination[i].BonusAmount = ConvertJson.ToInt32(bonuses[i].GetValue("amount"));
+			}
+		});
+		Section("flags", v => game.Flags = new ItemFlags((JSONNode)v));
+		Section("gameEvents", v => game.GameEvents = Each(v, GameEvent.Read));
+
+		Section("buildings", v =>
+		{
+			game.Buildings = Each(v, BuildingsTypes.Read);
+			buildingTiles = new Dictionary<int, Building>();
+			foreach (Building building in game.Buildings)
+				buildingTiles[building.Tile] = building;
+		});
+		Section("construction", v =>
+		{
+			isBuildingInProgress = true;
+			isBuildingType = ConvertJson.ToInt32(((JSONNode)v).GetValue("type"));
+		});
+		Section("resources", v =>
+		{
+			game.Resources = new Dictionary<int, Resource>();
+			foreach (KeyValuePair<string, JSONNode> resource in ((JSONNode)v).NodesWithKeys)
+				game.Resources[ConvertJson.ToInt32(resource.Key)] = new Resource(resource.Value);
+		});
+		Section("userTroops", v => game.UserTroops = (JSONNode)v);
+		Section("trainTimer", v => game.TrainTimer = new TrainTroopsTimer((JSONNode)v));
+		Section("goldAmount", v => game.GoldAmount = ConvertJson.ToUInt32(v));
+		Section("requirements", v => game.Requirements = new Requirements((JSONNode)v));
+		Section("bonuses", v => game.Bonuses = new Bonuses((JSONNode)v));
+
+		Section("hero", v => game.HeroHandler = new HeroHandler((JSONNode)v));
+		Section("heroPresets", v =>
+		{
+			JSONNode presets = (JSONNode)v;
+			game.HeroPresets = new HeroPresets();
+			Each(presets.GetValue("equipment"), json => new PresetDefinition(json)).ForEach(game.HeroPresets.AddEquipmentPreset);
+			Each(presets.GetValue("skills"), json => new PresetDefinition(json)).ForEach(game.HeroPresets.AddSkillsPreset);
+			Each(presets.GetValue("march"), json => new PresetDefinition(json)).ForEach(game.HeroPresets.AddMarchPreset);
+		});
+		Section("equipmentItems", v => game.AvailableEquipmentItems = Each(v, json => new EquipmentItemDefinition().Init(json)));
+		Section("heroEquipment", v => game.HeroCurrentEquipment.ReloadEquipment(Each(v, json => new EquipmentItemState().Init(
+			ConvertJson.ToInt32(json.GetValue("id")), ConvertJson.ToInt32(json.GetValue("level")), ConvertJson.ToInt32(json.GetValue("owned")),
+			json["equipped"].AsBool, ConvertJson.ToInt32(json.GetValue("slot"))))));
+		Section("upgradeEquipmentTimer", v =>
+		{
+			game.UpgradeEquipmentTimer = new UpgradeHeroEquipmentTimer((JSONNode)v);
+			isEquipmentUpgradeInProgress = true;
+		});
+		Section("suppliesItems", v => game.AvailableSuppliesItems = Each(v, json => new SuppliesItemDefinition(json)));
+		Section("heroSupplies", v => game.HeroCurrentSupplies = new HeroSuppliesState { CurrentSuppliesItems = Each(v, json => new SuppliesItemState(json)) });
+		Section("upgradeSuppliesTimer", v =>
+		{
+			game.UpgradeSuppliesTimer = new UpgradeHeroSuppliesTimer((JSONNode)v);
+			game.HeroCurrentSupplies.UpgradingItem = game.HeroCurrentSupplies.CurrentSuppliesItems.Find(x => x.SuppliesId == game.UpgradeSuppliesTimer.SuppliesId && x.SlotId == 0);
+			isSupplyUpgradeInProgress = true;
+		});
+
+		Section("items", v => game.Items = new ItemsManager((JSONArray)v));
+		Section("bookmarks", v => game.Bookmarks = Each(v, json => new Bookmark(json)));
+		Section("bookmarksCapacity", v => game.BookmarksCapacity = ConvertJson.ToUInt32(v));
+		Section("maxBookmarksCapacity", v => game.MaxBookmarksCapacity = ConvertJson.ToUInt32(v));
+
+		Section("storePacks", v =>
+		{
+			game.InAppPurchaseStoreItems = Each(v, IAPStoreProduct.Read);
+			game.GameStorePacks = game.InAppPurchaseStoreItems.ConvertAll(pack => pack.ProductId);
+		});
+		Section("promosDisplayMode", v => game.PromosDisplayMode = ConvertJson.ToInt32(v));
+		Section("videoAdsInterval", v => game.VideoAdsInterval = TimeSpan.FromSeconds(ConvertJson.ToDouble(v)));
+		Section("videoAdsSpeedupPercent", v => game.VideoAdsSpeedupPercent = ConvertJson.ToFloat(v));
+		Section("videoAdsMinTimer", v => game.VideoAdsMinTimer = ConvertJson.ToFloat(v));
+		Section("videoAdsMaxTimer", v => game.VideoAdsMaxTimer = ConvertJson.ToFloat(v));
+		Section("lastViewedVideoAd", v => game.LastViewedVideoAd = DateTimeOffset.FromUnixTimeMilliseconds(ConvertJson.ToInt64(v)).UtcDateTime);
 	}
 
 	public void CreateNewAccount(string email, string password, Action<Response> callback)

@@ -1,8 +1,24 @@
+using SimpleJson;
+
 /// <summary>
 /// The player's stock of one resource: amount, storage capacity and income per hour.
 /// </summary>
 public class Resource
 {
+	public Resource()
+	{
+	}
+
+	/// <summary>
+	/// Reads the server's {"amount", "capacity", "hourlyIncome"}.
+	/// </summary>
+	public Resource(JSONNode json)
+	{
+		Amount = ConvertJson.To_UInt64(json.GetValue("amount"));
+		Capacity = ConvertJson.To_UInt64(json.GetValue("capacity"));
+		OverallHourlyIncome = ConvertJson.ToInt64(json.GetValue("hourlyIncome"));
+	}
+
 	public ulong Amount { get; set; }
 
 	public ulong Capacity { get; set; }
