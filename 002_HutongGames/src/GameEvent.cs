@@ -57,4 +57,22 @@ public abstract class GameEvent
 	}
 
 	public abstract void ResetPoints();
+
+	/// <summary>
+	/// The server's event of its "kind", an EventType name.
+	/// </summary>
+	public static GameEvent Read(JSONNode json)
+	{
+		switch ((EventType)Enum.Parse(typeof(EventType), ConvertJson.ToString(json.GetValue("kind"))))
+		{
+			case EventType.AllianceEvent:
+				return new AllianceGameEvent(json);
+			case EventType.KVKEvent:
+				return new KvKGameEvent(json);
+			case EventType.WorldDomination:
+				return new WorldDominationEvent(json);
+			default:
+				return new UserGameEvent(json);
+		}
+	}
 }
