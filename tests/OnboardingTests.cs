@@ -105,6 +105,26 @@ public class OnboardingTests : EngineTest
 	}
 
 	[Fact]
+	public void ConstructionPushPutsTheBuildingOnItsTileAndTheCheckSkipsTheBuildStep()
+	{
+		OnboardingCheckBuildingConstructed check = new OnboardingCheckBuildingConstructed
+		{
+			typeBuilding = 6, GoToNextStep = E("Next"), GoToBuildStep = E("Build"), SkipBuildingSteps = E("Skip")
+		};
+		Game.Instance.Buildings.Add(new Farm(3));
+		GameManager.isBuildingInProgress = true;
+		GameManager.isBuildingType = 6;
+		Assert.Equal("Build", Machine(check, "Next", "Build", "Skip").ActiveStateName);
+
+		Server.Push("push.constructionFinished", "{\"type\":6,\"tile\":3,\"level\":1}");
+		EngineLoop.Run(0.3f);
+		Assert.Equal(1, Assert.Single(Game.Instance.Buildings).Level);
+		Assert.Same(Game.Instance.Buildings[0], GameManager.buildingTiles[3]);
+		Assert.False(GameManager.isBuildingInProgress);
+		Assert.Equal("Skip", Machine(check, "Next", "Build", "Skip").ActiveStateName);
+	}
+
+	[Fact]
 	public void TroopsCheckSkipsWithEnoughTroopsOrAnAttackedMonsterFreeWhileTrainingElseNext()
 	{
 		string Check(int needed)

@@ -85,7 +85,7 @@ public class PushTests : UITest
 	}
 
 	[Fact]
-	public void SuppliesUpgradedPushLetsTheOverlaySendANewUpgrade()
+	public void SuppliesUpgradedPushRaisesTheLevelAndLetsTheOverlaySendTheNextUpgrade()
 	{
 		// The supplies tests' definitions: supply 3 with three levels.
 		new HeroSuppliesTests();
@@ -102,9 +102,24 @@ public class PushTests : UITest
 
 		Server.Push("push.suppliesUpgraded", "{}");
 		EngineLoop.Run(0.3f);
+		Assert.Equal("LEVEL 2", overlay.levelLabel.text);
 		Assert.True(overlay.upgradeButton.gameObject.activeSelf);
 		overlay.OnUpgradeClick();
 		EngineLoop.Run(0.3f);
-		Assert.Equal(2, Server.Requests.FindAll(r => r.Route == "supplies.upgrade").Count);
+		Assert.Equal("{\"suppliesId\":3,\"level\":3}", Server.LastRequest("supplies.upgrade").Message);
+	}
+
+	[Fact]
+	public void EquipmentUpgradedPushRaisesTheTimersItemOneLevel()
+	{
+		Server.SetReply("connector.login", 200, ("{'user':{'id':7},'equipmentItems':[{'id':1,'type':'Helmet','maxLevel':2,'levels':{}}]," +
+			"'heroEquipment':[{'id':1,'level':1,'owned':3,'equipped':false,'slot':1}],'upgradeEquipmentTimer':{'finishAt':0,'details':{'id':1,'level':2}}}").Replace('\'', '"'));
+		Add<GameManager>();
+		EngineLoop.Run(0.3f);
+
+		Server.Push("push.equipmentUpgraded", "{}");
+		EngineLoop.Run(0.3f);
+		Assert.Equal(2, Game.Instance.HeroCurrentEquipment.CurrentEquipmentItems[0].CurrentLevel);
+		Assert.Null(Game.Instance.UpgradeEquipmentTimer);
 	}
 }

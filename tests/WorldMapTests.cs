@@ -173,6 +173,20 @@ public class WorldMapTests : UITest
 	}
 
 	[Fact]
+	public void AClickOutsideTheRegionsKeepsTheOpenPanelsRegionForTheRefresh()
+	{
+		Open();
+		worldMap.ClickCountry(8, 0);
+		Server.SetReply("worldDomination.regions", 200, Rows.Replace("30", "55"));
+		worldMap.ClickCountry(1, 0);
+		EngineLoop.Run(5.3f);
+
+		Assert.True(map.regionInfo.activeSelf);
+		Assert.Equal("Region A1", map.regionName.text);
+		Assert.Equal("55", map.leftSidePointsLabel.text);
+	}
+
+	[Fact]
 	public void OtherFactionSeesItsOwnPointsOnTheLeftAndNoFlagsTurnControlsOff()
 	{
 		wd.UserFaction = Faction.Faction2;

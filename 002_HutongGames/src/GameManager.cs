@@ -31,6 +31,7 @@ public class GameManager : Singleton<GameManager>
 		RequestManager.Instance.OnPush("push.kick", ReceiveKick);
 		RequestManager.Instance.OnPush("push.suppliesUpgraded", ReceiveSuppliesUpgraded);
 		RequestManager.Instance.OnPush("push.equipmentUpgraded", ReceiveEquipmentUpgraded);
+		RequestManager.Instance.OnPush("push.constructionFinished", ReceiveConstructionFinished);
 		InitGame();
 	}
 
@@ -97,10 +98,9 @@ public class GameManager : Singleton<GameManager>
 
 		Section("buildings", v =>
 		{
-			game.Buildings = ReadList(v, BuildingsTypes.Read);
+			game.Buildings = new List<Building>();
 			buildingTiles = new Dictionary<int, Building>();
-			foreach (Building building in game.Buildings)
-				buildingTiles[building.Tile] = building;
+			ReadList(v, BuildingsTypes.Read).ForEach(SetBuilding);
 		});
 		Section("construction", v =>
 		{
@@ -510,22 +510,46 @@ public class GameManager : Singleton<GameManager>
 	}
 
 	/// <summary>
-	/// The server's push that the supply upgrade has finished: its timer and in-progress mark are cleared.
+	/// The server's push that the supply upgrade has finished: the supply goes one level up, then its timer and
+	/// in-progress mark are cleared.
 	/// </summary>
 	private void ReceiveSuppliesUpgraded(JSONNode body)
 	{
+		Game.Instance.HeroCurrentSupplies.UpgradingItem.CurrentLevel++;
 		Game.Instance.UpgradeSuppliesTimer = null;
 		Game.Instance.HeroCurrentSupplies.UpgradingItem = null;
 		isSupplyUpgradeInProgress = false;
 	}
 
 	/// <summary>
-	/// The server's push that the equipment upgrade has finished: its timer and in-progress mark are cleared.
+	/// The server's push that the equipment upgrade has finished: the item its timer names goes one level up, then
+	/// the timer and in-progress mark are cleared.
 	/// </summary>
 	private void ReceiveEquipmentUpgraded(JSONNode body)
 	{
+		Game.Instance.HeroCurrentEquipment.CurrentEquipmentItems.Find(x => x.EquipmentId == Game.Instance.UpgradeEquipmentTimer.EquipmentId).Upgrade();
 		Game.Instance.UpgradeEquipmentTimer = null;
 		isEquipmentUpgradeInProgress = false;
+	}
+
+	/// <summary>
+	/// The server's push that a construction has finished, with the building as the sign-in's "buildings" hold
+	/// one: it stands on its tile, and no build is in progress.
+	/// </summary>
+	private void ReceiveConstructionFinished(JSONNode body)
+	{
+		SetBuilding(BuildingsTypes.Read(body));
+		isBuildingInProgress = false;
+	}
+
+	/// <summary>
+	/// The building takes its tile in Game.Buildings and buildingTiles, in place of the one there before.
+	/// </summary>
+	private static void SetBuilding(Building building)
+	{
+		Game.Instance.Buildings.RemoveAll(b => b.Tile == building.Tile);
+		Game.Instance.Buildings.Add(building);
+		buildingTiles[building.Tile] = building;
 	}
 
 	/// <summary>

@@ -94,8 +94,9 @@ public class UIWorldMap : MonoBehaviour
 
             // Map countries are matched to event regions by IDWorldMap, and a click on a country
             // with no event region does nothing.
-            activeRegion = Game.Instance.RegionsWorldDomination.FirstOrDefault(x => x.IDWorldMap == countryIndex);
-            if (activeRegion != null) {
+            Region region = Game.Instance.RegionsWorldDomination.FirstOrDefault(x => x.IDWorldMap == countryIndex);
+            if (region != null) {
+				activeRegion = region;
 				ShowRegionInfo (countryIndex, activeRegion);
 				BlinkCountryBorder (activeRegion);
             } 
