@@ -62,6 +62,28 @@ public class GooglePlayTests : EngineTest
 	}
 
 	[Fact]
+	public void TheConnectButtonSignsInAndLinksOrShowsTheFailure()
+	{
+		UIGooglePlayModal modal = OpenModal();
+		manager.SocialSignOut();
+		options.googlePlayModal = modal;
+		UIButton connect = options.googlePlayConnect.AddComponent<UIButton>();
+		EventDelegate.Add(connect.onClick, options.GooglePlayConnectOnClick);
+		connect.SendMessage("OnClick");
+		EngineLoop.Run(0.5f);
+		Assert.Equal("Failed to connect to Google Play", UINotification.Instance.title.text);
+		Assert.Null(Server.LastRequest("googlePlay.link"));
+
+		PlayGamesPlatform.SignInTestPlayer("gp-7");
+		PlayerPrefs.SetString("googleProgressSaved", "gp-1");
+		connect.SendMessage("OnClick");
+		EngineLoop.Run(0.5f);
+		Assert.True(manager.isSocialAuthenticated);
+		Assert.Contains("\"id\":\"gp-7\",\"token\":\"" + PlayGamesPlatform.Instance.GetIdToken() + "\"", Server.LastRequest("googlePlay.link").Message);
+		Assert.Equal("gp-1", modal.googlePlayID);
+	}
+
+	[Fact]
 	public void TheStoredIdFinishesAtOnce()
 	{
 		UIGooglePlayModal modal = OpenModal();

@@ -59,8 +59,16 @@ public class VideoAdTests : EngineTest
 		Assert.NotNull(Server.LastRequest("dailyReward.collectVideoAd"));
 		Assert.Null(Server.LastRequest("videoAd.speedUp"));
 		Assert.False(PlayerPrefs.HasKey(VideoAdManager.videoDailyKey));
-		Assert.False(manager.uiScripts.uiDailyRewardsModal.videoAdButton.isEnabled);
 		Assert.False(Blocked);
+
+		UIDailyRewardsModal modal = manager.uiScripts.uiDailyRewardsModal;
+		modal.videoAdButton.isEnabled = true;
+		modal.gameObject.SetActive(true);
+		Assert.False(modal.videoAdButton.isEnabled);
+		modal.gameObject.SetActive(false);
+		Game.Instance.LastViewedVideoAd -= TimeSpan.FromMinutes(30);
+		modal.gameObject.SetActive(true);
+		Assert.True(modal.videoAdButton.isEnabled);
 	}
 
 	[Fact]

@@ -1,3 +1,4 @@
+using GooglePlayGames;
 using UnityEngine;
 
 /// <summary>
@@ -8,6 +9,27 @@ public class UIConnectivityOptions : MonoBehaviour
 	public GameObject googlePlayConnect;
 
 	public GameObject googlePlayConnected;
+
+	public UIGooglePlayModal googlePlayModal;
+
+	/// <summary>
+	/// The connect button: signs the player in to Google Play and hands the account to the Google Play modal, which
+	/// knows the id saved by an earlier link.
+	/// </summary>
+	public void GooglePlayConnectOnClick()
+	{
+		googlePlayModal.googlePlayID = PlayerPrefs.GetString("googleProgressSaved");
+		PlayGamesPlatform.Instance.Authenticate((bool success) =>
+		{
+			if (!success)
+			{
+				googlePlayModal.ShowFailedConnectWindow();
+				return;
+			}
+			GameManager.Instance.isSocialAuthenticated = true;
+			googlePlayModal.AuthenticateSucces(PlayGamesPlatform.Instance.GetUserId(), PlayGamesPlatform.Instance.GetIdToken());
+		});
+	}
 
 	/// <summary>
 	/// Shows the connect button or the connected mark, as the Google Play sign-in stands.

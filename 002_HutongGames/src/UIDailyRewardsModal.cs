@@ -10,6 +10,14 @@ public class UIDailyRewardsModal : MonoBehaviour
 	public UIButton videoAdButton;
 
 	/// <summary>
+	/// The video button is on once the interval since the last video has passed.
+	/// </summary>
+	void OnEnable()
+	{
+		videoAdButton.isEnabled = VideoAdManager.Instance.CanShowVideoAd();
+	}
+
+	/// <summary>
 	/// Collects the video reward from the server; once collected, the video's mark is cleared, the next video
 	/// waits the interval and the video button is off.
 	/// </summary>

@@ -1,10 +1,13 @@
-// Stand-in for Google Play Games' PlayGamesPlatform: the signed-in player's id, set by a test (default: not signed in), and sign-out.
+// Stand-in for Google Play Games' PlayGamesPlatform: sign-in of the player a test signed in (default: nobody), with a generated id token; the player's id, and sign-out.
+using System;
+
 namespace GooglePlayGames
 {
     public class PlayGamesPlatform
     {
         private static PlayGamesPlatform instance;
         private string userId;
+        private string idToken;
 
         public static PlayGamesPlatform Instance
         {
@@ -22,6 +25,18 @@ namespace GooglePlayGames
         public string GetUserId()
         {
             return userId ?? "0";
+        }
+
+        /// <summary>Signs the player in: succeeds only for a player a test signed in, with a new id token.</summary>
+        public void Authenticate(Action<bool> callback)
+        {
+            idToken = userId == null ? null : Guid.NewGuid().ToString("N");
+            callback(userId != null);
+        }
+
+        public string GetIdToken()
+        {
+            return idToken;
         }
 
         public void SignOut()
