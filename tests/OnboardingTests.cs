@@ -19,7 +19,7 @@ public class OnboardingTests : EngineTest
 		GameManager.cityTiles.Clear();
 		GameManager.activeView = null;
 		CellSubscriptionManager.SubscribedCells.Clear();
-		Server.SetReply("connector.login", 200, "{\"user\":{\"id\":7,\"name\":\"Ana\",\"x\":30,\"y\":40}}");
+		Server.SetReply("connector.login", 200, "{\"user\":{\"id\":7,\"name\":\"Ana\",\"x\":30,\"y\":40},\"closestMonster\":{\"x\":31,\"y\":42}}");
 		manager = Add<GameManager>();
 		holder = manager.uiScripts.uiOnboardingHolder;
 		holder.gameObject.SetActive(true);
@@ -309,7 +309,6 @@ public class OnboardingTests : EngineTest
 		monster.isMonster = true;
 		monster.level = 2;
 		monster.transform.localPosition = new Vector3(-100f, 50f, 0f);
-		Game.Instance.ClosestLowLevelMonsterPosition = new Vector2(31f, 42f);
 
 		string Center()
 		{

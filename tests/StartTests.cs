@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using GameServer;
 using UnityEngine;
 using Xunit;
@@ -55,7 +56,11 @@ public class StartTests : UITest
 		GameManager.isBuildingInProgress = GameManager.isEquipmentUpgradeInProgress = GameManager.isSupplyUpgradeInProgress = false;
 		GameManager.isBuildingType = 0;
 		Server.SetReply("connector.login", 200, FullReply);
+		Add<IAPStoreManager>();
+		Add<MobileStore>();
+		Add<UnityIAPStore>();
 		GameManager manager = Add<GameManager>();
+		manager.uiScripts.store.products.productPrefab = Prefab<UILabel>();
 		EngineLoop.Run(0.3f);
 		Game game = Game.Instance;
 
@@ -113,6 +118,16 @@ public class StartTests : UITest
 		Assert.Equal(2, game.PromosDisplayMode);
 		Assert.Equal(3000, Add<VideoAdManager>().TimeLeftToNextVideo().TotalSeconds, 0);
 		Assert.Equal(new[] { 0.2f, 60f, 600f }, new[] { game.VideoAdsSpeedupPercent, game.VideoAdsMinTimer, game.VideoAdsMaxTimer });
+	}
+
+	[Fact]
+	public void SignInSendsTheServerTheFirebasePushToken()
+	{
+		FirebaseManager firebase = Add<FirebaseManager>();
+		EngineLoop.Frame(0.1f);
+		Assert.True(SpinWait.SpinUntil(() => firebase.Token != null, 5000));
+		SignedIn();
+		Assert.Equal("{\"token\":\"" + firebase.Token + "\"}", Server.LastRequest("user.pushToken").Message);
 	}
 
 	[Fact]

@@ -89,6 +89,17 @@ public class StoreTests : EngineTest
 	}
 
 	[Fact]
+	public void SignInAsksTheStoreForItsPacksAndTheStoreShowsTheirPrices()
+	{
+		Add<IAPStoreManager>();
+		StoreSells("gold_small", "$4.99", "USD");
+		Server.SetReply("connector.login", 200, "{\"user\":{\"id\":7,\"name\":\"Ana\"},\"storePacks\":[{\"id\":\"gold_small\",\"type\":0,\"unique\":false}]}");
+		manager.InitGame();
+		EngineLoop.Run(0.3f);
+		Assert.Equal("$4.99", manager.uiScripts.store.products.grid.transform.GetChild(0).GetComponentInChildren<UILabel>(true).text);
+	}
+
+	[Fact]
 	public void AFailedStoreStartHandsBackNoList()
 	{
 		UnityPurchasing.FailNextInitialize(InitializationFailureReason.PurchasingUnavailable);

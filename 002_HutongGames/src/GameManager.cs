@@ -63,7 +63,21 @@ public class GameManager : Singleton<GameManager>
 				AccountManager.accountEmail = loginParams.Email;
 			Game.Instance.User = new User((JSONNode)response.Message.GetValue("user"));
 			ReadGameState(response.Message);
+			if (FirebaseManager.Instance != null)
+				StartCoroutine(SendPushToken());
 		});
+	}
+
+	/// <summary>
+	/// Sends the server the push token that the scene's Firebase gives; it may come from another thread, so the loop
+	/// waits for it.
+	/// </summary>
+	private IEnumerator SendPushToken()
+	{
+		string pushToken = null;
+		FirebaseManager.Instance.RequestToken((available, token) => pushToken = token);
+		yield return new WaitUntil(() => pushToken != null);
+		yield return RequestManager.Instance.Send("user.pushToken", new Dictionary<string, object> { { "token", pushToken } }, new Response());
 	}
 
 	/// <summary>
@@ -155,12 +169,19 @@ public class GameManager : Singleton<GameManager>
 		{
 			game.InAppPurchaseStoreItems = ReadList(v, IAPStoreProduct.Read);
 			game.GameStorePacks = game.InAppPurchaseStoreItems.ConvertAll(pack => pack.ProductId);
+			IAPStoreManager.Instance.GetGameProducts();
+			IAPStoreManager.Instance.LoadProducts(null);
 		});
 		Section("promosDisplayMode", v => game.PromosDisplayMode = ConvertJson.ToInt32(v));
 		Section("videoAdsInterval", v => game.VideoAdsInterval = TimeSpan.FromSeconds(ConvertJson.ToDouble(v)));
 		Section("videoAdsSpeedupPercent", v => game.VideoAdsSpeedupPercent = ConvertJson.ToFloat(v));
 		Section("videoAdsMinTimer", v => game.VideoAdsMinTimer = ConvertJson.ToFloat(v));
 		Section("videoAdsMaxTimer", v => game.VideoAdsMaxTimer = ConvertJson.ToFloat(v));
+		Section("closestMonster", v =>
+		{
+			JSONNode tile = (JSONNode)v;
+			game.ClosestLowLevelMonsterPosition = new Vector2(ConvertJson.ToFloat(tile.GetValue("x")), ConvertJson.ToFloat(tile.GetValue("y")));
+		});
 		Section("lastViewedVideoAd", v => game.LastViewedVideoAd = DateTimeOffset.FromUnixTimeMilliseconds(ConvertJson.ToInt64(v)).UtcDateTime);
 	}
 
