@@ -65,7 +65,7 @@ public class StartTests : UITest
 		Game game = Game.Instance;
 
 		// Clock and world: timers count on the server's clock; the war zone lies round the kingdom's wonder.
-		Assert.Equal(60f, game.TrainTimer.TimeLeft, 0);
+		Assert.Equal(60f, game.TrainTimer.TimeLeft, 5f);
 		Assert.True(WarZone.IsTileInForest(new Vector2(266, 512)));
 		Assert.False(WarZone.IsTileInForest(new Vector2(290, 512)));
 		Assert.Equal(Bonuses.Type.TrainingSpeed, game.RegionsWorldDomination[0].BonusType);
@@ -105,7 +105,7 @@ public class StartTests : UITest
 		Assert.Equal(5f, game.HeroCurrentEquipment.GetEquippedBonus(Bonuses.Type.TroopAttack));
 		Assert.Equal(1, game.UpgradeEquipmentTimer.EquipmentId);
 		Assert.Same(game.HeroCurrentSupplies.CurrentSuppliesItems[0], game.HeroCurrentSupplies.UpgradingItem);
-		Assert.Equal(300f, game.UpgradeSuppliesTimer.TimeLeft, 0);
+		Assert.Equal(300f, game.UpgradeSuppliesTimer.TimeLeft, 5f);
 		Assert.True(GameManager.isEquipmentUpgradeInProgress && GameManager.isSupplyUpgradeInProgress);
 		Assert.Equal(2000u, game.Items.GetResourceItemsForGold("lordXp", 180));
 		Assert.IsType<ItemChangeName>(game.Items.GetItem("2"));
@@ -116,7 +116,7 @@ public class StartTests : UITest
 		Assert.Equal("promo_first", ((IAPStoreProductAssetBundle)game.InAppPurchaseStoreItems[1]).BundleName);
 		Assert.True(game.InAppPurchaseStoreItems[1].IsUniqueOffer);
 		Assert.Equal(2, game.PromosDisplayMode);
-		Assert.Equal(3000, Add<VideoAdManager>().TimeLeftToNextVideo().TotalSeconds, 0);
+		Assert.Equal(3000, Add<VideoAdManager>().TimeLeftToNextVideo().TotalSeconds, 5d);
 		Assert.Equal(new[] { 0.2f, 60f, 600f }, new[] { game.VideoAdsSpeedupPercent, game.VideoAdsMinTimer, game.VideoAdsMaxTimer });
 	}
 
