@@ -70,5 +70,6 @@ public class AllianceTests : EngineTest
 		Assert.True(late.IsExpired);
 		Assert.True(late.IsAvailable);
 		Assert.Equal("20", late.Reward);
+		Assert.Equal(string.Empty, Gift("available", "null", 100).Reward);
 	}
 }

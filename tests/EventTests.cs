@@ -298,6 +298,25 @@ public class EventTests : UITest
 	}
 
 	[Fact]
+	public void KvKEventWithOnlyTheAllianceSectionFillsItAndAFlagChangeLeavesTheScreen()
+	{
+		Game.Instance.Kingdoms = new KingdomsHandler((JSONArray)JSON.Parse("{\"k\":[{\"id\":1,\"displayId\":11},{\"id\":2,\"displayId\":12}]}").GetValue("k"));
+		Open(new KvKGameEvent(JSON.Parse(Event("Kingdom war", "kill", "\"myKingdom\":1,\"otherKingdom\":2,\"howToEarnPoints\":{\"trainTier4\":5}," +
+			"\"alliance\":{\"points\":250," + Prizes + "}"))));
+
+		Assert.Equal(new[] { "eventTitle", "eventHeader", "eventHowItWorks", "eventTimer", "eventPoints", "eventPrizes", "eventLeadersPrizes",
+			"eventAllianceParticipation" }, Blocks());
+		Assert.Equal(0.6666f + 250f / 300 / 3, Block<UIGameEventPoints>(4).eventProgressBar.value, 3);
+		Assert.Equal("mark_check", Block<UIGameEventPrizes>(5).prize2.prizeStatusIcon.spriteName);
+
+		Server.SetReply("worldDomination.placeFlags", 200, "{\"flags\":{\"currentFlags\":3}}");
+		bool placed = false;
+		manager.WorldDominationPlaceFlags(1, 1, 1, ok => placed = ok);
+		EngineLoop.Run(0.3f);
+		Assert.True(placed);
+	}
+
+	[Fact]
 	public void WorldDominationBuildsOnItsMapRoundWithRegionsCategoriesAndBothFactionsPrizes()
 	{
 		Game.Instance.Flags = new ItemFlags(JSON.Parse("{\"totalFlags\":150,\"currentFlags\":40,\"maxFlags\":50}"));

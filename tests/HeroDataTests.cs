@@ -57,7 +57,7 @@ public class HeroDataTests : EngineTest
 		Assert.Equal(40, flags.TotalFlags);
 		Assert.Equal(4, flags.CurrentFlags);
 		Assert.Equal(20, Game.Instance.MaxFlags);
-		Assert.Equal(0, flags.MaxFlags);
+		Assert.Equal(20, flags.MaxFlags);
 		Assert.Equal(15f, flags.FactionBonuses[1], 3);
 		Assert.False(manager.shouldBlockMaxFlagsPrompt);
 

@@ -115,6 +115,27 @@ public class HeroSuppliesTests : UITest
 	}
 
 	[Fact]
+	public void SlotSetAgainKeepsOneCountdownAndAnEmptySlotIsMarkedForOtherSupplies()
+	{
+		Supply(2, 7, 0, -1);
+		SuppliesItemState running = Supply(1, 0, 1, In(3.8));
+		UIHeroSupply slot = Slot(new GameObject("slots"), 1);
+		slot.SetSupplyItem(running);
+		slot.SetSupplyItem(running);
+		EngineLoop.Run(1.05f);
+		Assert.Equal("00:00:02", slot.timerLabel.text);
+
+		running.FinishAt = -1;
+		slot.SetSupplyItem(running);
+		EngineLoop.Run(4f);
+		Assert.Equal("supplies_he_ammo", slot.itemIcon.spriteName);
+
+		slot.SetSupplyItem(null);
+		Assert.Equal("supplies_placeholder", slot.itemIcon.spriteName);
+		Assert.True(slot.isAvailableIcon.gameObject.activeSelf);
+	}
+
+	[Fact]
 	public void SlotClicksOpenCategoriesUnlockConfirmationAndComingSoonNotice()
 	{
 		GameManager manager = SignedIn();

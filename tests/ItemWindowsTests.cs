@@ -108,6 +108,28 @@ public class ItemWindowsTests : EngineTest
 	}
 
 	[Fact]
+	public void SliderSetUpAgainTakesTheNewKindsRulesAndAnEmptySubmitGoesToZero()
+	{
+		UIMoreItemsSlider slider = Add<UIMoreItemsSlider>();
+		Colliders(slider);
+		EngineLoop.Frame(0.1f);
+		Item item = Resource("lordXp", "1", 1000, 3, 100);
+
+		slider.SetAsBuy(a => { }, false, item, 10);
+		Assert.Equal(1500u, slider.SetAsQuantity(a => { }, "lordXpItem", "Lord XP", string.Empty, 1201, 5000, 20000, 0));
+		Assert.Equal(0u, slider.totalCost);
+		Assert.False(slider.totalCostParent.activeSelf);
+
+		slider.SetAsUse(a => { }, item, 3);
+		Assert.Equal("3", slider.valueInput.value);
+		slider.valueInput.value = string.Empty;
+		slider.valueInput.Submit();
+		Assert.Equal(0f, slider.slider.value);
+		slider.valueInput.value = "x";
+		Assert.Equal("0", slider.valueInput.value);
+	}
+
+	[Fact]
 	public void LordXpWindowArrangesOwnedAndStoreItemsAndBuysAndUsesThem()
 	{
 		Server.SetReply("item.buyAndUseAmount", 200, "{}");
@@ -182,6 +204,35 @@ public class ItemWindowsTests : EngineTest
 		string sent = Server.LastRequest("item.buyAndUseAmount").Message;
 		Assert.Contains("\"ownedItems\":[{\"itemId\":5,\"amount\":1}],\"storeItems\":[{\"itemId\":6,\"amount\":1}],\"quantity\":10", sent);
 		Assert.Equal(0u, Game.Instance.GoldAmount);
+	}
+
+	[Fact]
+	public void BookmarkWindowWithMoreOwnedSlotsThanRoomOffersNoneAndTheNextWindowLeavesBookmarkMode()
+	{
+		Game.Instance.MaxBookmarksCapacity = 50;
+		Game.Instance.BookmarksCapacity = 45;
+		Game.Instance.Items.Categories["bookmarkSlots"] = new List<Item> { Resource("bookmarkSlots", "5", 5, 2, 0) };
+		Game.Instance.Items.Categories["heroStamina"] = new List<Item> { Resource("heroStamina", "7", 10, 6, 0) };
+		Game.Instance.HeroHandler.Stamina.Capacity = 100;
+		Game.Instance.HeroHandler.Stamina.Amount = 40;
+		UIResourcesItemsAmountSpecific window = Window();
+		window.ShowItemsAmountStamina();
+		EngineLoop.Run(0.5f);
+		UIWindow.GoBack();
+
+		window.ShowItemsAmountBookmarks();
+		EngineLoop.Run(0.5f);
+		Assert.Equal("0", window.moreItemsSlider.presetLabelValue.text);
+		window.moreItemsSlider.valueInput.value = "20";
+		window.moreItemsSlider.valueInput.Submit();
+		EngineLoop.Run(0.5f);
+		Assert.Equal("0", window.moreItemsSlider.valueInput.value);
+
+		UIWindow.GoBack();
+		window.ShowItemsAmountStamina();
+		EngineLoop.Run(0.5f);
+		Assert.Equal(1, window.grid.transform.childCount);
+		Assert.Equal("60", window.moreItemsSlider.valueInput.value);
 	}
 
 	[Fact]

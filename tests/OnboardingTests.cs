@@ -310,6 +310,7 @@ public class OnboardingTests : EngineTest
 		Assert.Same(tab.transform, arrow.topAnchor.target);
 		Assert.Equal(80, arrow.leftAnchor.absolute);
 		Assert.Same(tab.transform, press.left.rightAnchor.target);
+		Assert.Equal(1f, press.right.leftAnchor.relative);
 
 		tab.SendMessage("OnClick");
 		EngineLoop.Frame(0.1f);
@@ -371,6 +372,7 @@ public class OnboardingTests : EngineTest
 		Assert.Equal("arrow_up", arrow.spriteName);
 		Assert.Equal(120, arrow.leftAnchor.absolute);
 		Assert.Same(farm.transform, locate.top.bottomAnchor.target);
+		Assert.Equal(1f, locate.right.leftAnchor.relative);
 		farm.SendMessage("OnClick");
 		EngineLoop.Frame(0.1f);
 		Assert.Equal("Pressed", fsm.ActiveStateName);

@@ -23,6 +23,10 @@ public class SceneScriptTests : EngineTest
 		Input.SetAxis("Horizontal", 0f);
 		EngineLoop.Frame(0.1f);
 		Assert.Equal(2, animator.GetInteger("Direction"));
+
+		Input.SetAxis("Horizontal", -1f);
+		EngineLoop.Frame(0.1f);
+		Assert.Equal(1, animator.GetInteger("Direction"));
 	}
 
 	[Fact]

@@ -49,6 +49,11 @@ public class ServicesTests : EngineTest
 		Assert.True(answer.Given.Wait(5000));
 		Assert.False(answer.Available);
 		Assert.Equal(string.Empty, answer.Token);
+
+		TokenAnswer later = new TokenAnswer();
+		firebase.RequestToken(later.Take);
+		Assert.True(later.Given.IsSet);
+		Assert.False(later.Available);
 	}
 
 	[Fact]

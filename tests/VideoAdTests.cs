@@ -77,6 +77,7 @@ public class VideoAdTests : EngineTest
 		Advertisement.SetResult(ShowResult.Skipped);
 		ads.ShowSpeedUpVideoAd(Training(600f));
 		Assert.False(PlayerPrefs.HasKey(VideoAdManager.videoAdSpeedupKey));
+		Assert.False(Blocked);
 
 		Advertisement.SetResult(ShowResult.Failed);
 		ads.ShowDailyRewardVideoAd();

@@ -246,7 +246,7 @@ public class WorldMapTests : UITest
 		Assert.Equal(new[] { 2, 2, 2, 2, 2, 2, 2, 2, 2, 7 }, steps);
 		Assert.Equal("55", map.leftSidePointsLabel.text);
 		Assert.Equal(55, First.AlliedPoints);
-		Assert.Equal(10, map.leftSide.transform.childCount);
+		Assert.Equal(0, map.leftSide.transform.childCount);
 		Assert.Equal(15, Game.Instance.Flags.CurrentFlags);
 		Assert.Equal("15/50 Flags available", map.factionInfo.availableFlags.text);
 		Assert.Equal("0", map.flagInput.value);

@@ -341,9 +341,9 @@ public class AllianceGift
 		
 		JSONNode reward = obj.GetValue("reward") as JSONNode;
 		
-		// A reward shows only for gifts that are not available, and always for type 100. Later
-		// keys overwrite Reward, so gold beats loyaltyPoints, which beats itemId.
-		if((reward != null && !IsAvailable) || Type == 100)
+		// A reward shows only for gifts that are not available, and always for type 100, when the
+		// gift has one. Later keys overwrite Reward, so gold beats loyaltyPoints, which beats itemId.
+		if(reward != null && (!IsAvailable || Type == 100))
 		{
 			Reward = string.Empty;
 			

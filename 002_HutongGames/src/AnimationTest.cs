@@ -33,7 +33,7 @@ public class AnimationTest : MonoBehaviour
 		}
 		else if(horizontal < 0)
 		{
-			animator.SetInteger("Direction", 3);
+			animator.SetInteger("Direction", 1);
 		}
 	}
 }

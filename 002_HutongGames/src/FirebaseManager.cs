@@ -27,21 +27,26 @@ public class FirebaseManager : Singleton<FirebaseManager> {
 
 	public void RequestToken(System.Action<bool, string> _onTokenReceived)
 	{
-		// Only one waiting callback is kept, so a new request replaces an earlier one.
-		tokenReceivedCallback = null;
-		// A known token is delivered at once. Otherwise the callback waits for TokenReceived or a
-		// dependency failure.
-		if (FirebaseFinished && !string.IsNullOrEmpty(Token))
+		// The token may arrive on another thread, so the check and the store are one step.
+		lock (tokenLock)
 		{
-			_onTokenReceived.Fire(FirebaseFinished, Token);
-		}
-		else
-		{
-			tokenReceivedCallback = _onTokenReceived;
+			// Only one waiting callback is kept, so a new request replaces an earlier one.
+			tokenReceivedCallback = null;
+			// A known token, or the dependency failure, is delivered at once. Otherwise the callback
+			// waits for TokenReceived or a dependency failure.
+			if (FirebaseFinished)
+			{
+				_onTokenReceived.Fire(!string.IsNullOrEmpty(Token), Token);
+			}
+			else
+			{
+				tokenReceivedCallback = _onTokenReceived;
+			}
 		}
 	}
 
 	System.Action<bool, string> tokenReceivedCallback;
+	readonly object tokenLock = new object();
 
 	void firebaseLogin()
 	{
@@ -50,9 +55,12 @@ public class FirebaseManager : Singleton<FirebaseManager> {
 			if (dependencyStatus == Firebase.DependencyStatus.Available)
 			{
 				FirebaseMessaging.TokenReceived += delegate(object sender, TokenReceivedEventArgs e) {
-					FirebaseFinished = true;
-					Token = e.Token;
-					tokenReceivedCallback.Fire(true, Token);
+					lock (tokenLock)
+					{
+						FirebaseFinished = true;
+						Token = e.Token;
+						tokenReceivedCallback.Fire(true, Token);
+					}
 				};
 				Firebase.Messaging.FirebaseMessaging.MessageReceived += delegate(object sender, Firebase.Messaging.MessageReceivedEventArgs e) {
 				};
@@ -61,9 +69,12 @@ public class FirebaseManager : Singleton<FirebaseManager> {
 			{
 				// When dependencies are unavailable, the manager finishes with an empty token and
 				// reports false.
-				FirebaseFinished = true;
-				Token = string.Empty;
-				tokenReceivedCallback.Fire(false, string.Empty);
+				lock (tokenLock)
+				{
+					FirebaseFinished = true;
+					Token = string.Empty;
+					tokenReceivedCallback.Fire(false, string.Empty);
+				}
 			}
 		});
 	}

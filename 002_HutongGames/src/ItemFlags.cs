@@ -31,9 +31,8 @@ public class ItemFlags
 		object obj;
         if (json.TryGetValue("maxFlags", out obj))
         {
-			// Writes the shared Game value, not m_MaxFlags, so the MaxFlags property here keeps
-			// its default.
-			Game.Instance.MaxFlags = ConvertJson.ToInt32(obj);
+			// Writes the shared Game value too, which the flag counters read.
+			m_MaxFlags = Game.Instance.MaxFlags = ConvertJson.ToInt32(obj);
         }
 		if (json.TryGetValue("factionBonuses", out obj))
 		{

@@ -67,9 +67,9 @@ public class ItemLordXp : Item
 	{
 		base.SetItemForBuy(uiItem);
 		SetUpSprites(uiItem);
-		uiItem.purchaseButton.onClick.Clear();
 		if ((bool)uiItem.purchaseButton)
 		{
+			uiItem.purchaseButton.onClick.Clear();
 			EventDelegate.Add(uiItem.purchaseButton.onClick, uiItem.BuyItem);
 		}
 		if ((bool)uiItem.useButton)
@@ -88,9 +88,9 @@ public class ItemLordXp : Item
 	{
 		base.SetItemForBuyAndUse(uiItem);
 		SetUpSprites(uiItem);
-		uiItem.purchaseButton.onClick.Clear();
 		if ((bool)uiItem.purchaseButton)
 		{
+			uiItem.purchaseButton.onClick.Clear();
 			EventDelegate.Add(uiItem.purchaseButton.onClick, delegate
 			{
 				HandleItemIfPossible(uiItem, uiItem.BuyAndUseItem);

@@ -139,9 +139,9 @@ public class ItemRefreshQuests : Item
     public override void SetItemForBuyAndUse(UIItem uiItem)
     {
         base.SetItemForBuyAndUse(uiItem);
-        uiItem.purchaseButton.onClick.Clear();
         if (uiItem.purchaseButton != null)
         {
+            uiItem.purchaseButton.onClick.Clear();
             EventDelegate.Add(uiItem.purchaseButton.onClick, () =>
             {
                 BuyAndUse();

@@ -595,8 +595,12 @@ public class UICurrentEvent : MonoBehaviour
 
     private void UpdateFlags()
     {
-        // The text shown is, for example, "3/5 " followed by the localized flags-available word.
-        wdGoToMapComponent.UpdateFlags(Game.Instance.Flags.CurrentFlags + "/" + Game.Instance.MaxFlags + " " + ScriptLocalization.FlagsAvailable);
+        // The text shown is, for example, "3/5 " followed by the localized flags-available word. Only
+        // a map-conquest screen has the block.
+        if (wdGoToMapComponent != null)
+        {
+            wdGoToMapComponent.UpdateFlags(Game.Instance.Flags.CurrentFlags + "/" + Game.Instance.MaxFlags + " " + ScriptLocalization.FlagsAvailable);
+        }
     }
 
     /// <summary>
@@ -669,7 +673,8 @@ public class UICurrentEvent : MonoBehaviour
             }
             eventScorePointsCategory.grid.Reposition();
         }
-        else
+        // A KvK event's score rows sit in its solo section, so its alliance section leaves them.
+        else if (activeEvent.GameEventType != GameEvent.EventType.KVKEvent || isUserKind)
         {
             ClearList(scorePointsComponent.grid.gameObject);
             foreach (var point in activeEvent.Requirements)

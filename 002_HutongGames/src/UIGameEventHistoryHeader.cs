@@ -15,8 +15,8 @@ public class UIGameEventHistoryHeader : MonoBehaviour
 		{
 			date.text = _startDate + " - " + _endDate;
 		}
-		// Right-to-left languages need the date reshaped, using a line length of 40.
-		if (LocalizationManager.IsRight2Left && date != null)
+		// Right-to-left languages need a new date reshaped, once, using a line length of 40.
+		if (LocalizationManager.IsRight2Left && date != null && _startDate != null && _endDate != null)
 		{
 			date.text = LocalizationManager.ApplyRTLfix(date.text, 40, false);
 		}

@@ -37,8 +37,8 @@ public class UIGameEventRegionIsContested : MonoBehaviour
 		progressLeft.value = region.AxisPoints == 0 && region.AlliedPoints == 0 ? 0.5f : (float)left/(region.AxisPoints + region.AlliedPoints);
 		progressRight.value = 1 - progressLeft.value;
 
-		// Blue always marks the player's side and red the opponent, so the colours swap with the
-		// faction.
+		// Blue always marks the first faction and red the second, so the colours swap sides with the
+		// player's faction.
 		if (activeEvent.UserFaction == Faction.Faction1)
 		{
 			progressBarLeft.color = new Color(48f/255, 89f/255, 240f/255);

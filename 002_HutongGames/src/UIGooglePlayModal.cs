@@ -223,6 +223,7 @@ public class UIGooglePlayModal : MonoBehaviour
 				googleplayName = ConvertJson.ToString(dynamicValue);
 			}
 
+			googleplayKingdom = string.Empty;
 			if (selectedAccounts["googlePlay"].TryGetValue("k", out dynamicValue) && dynamicValue != null)
 			{
 				googleplayKingdom = ConvertJson.ToString(dynamicValue);

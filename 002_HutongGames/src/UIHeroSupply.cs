@@ -34,6 +34,9 @@ public class UIHeroSupply : MonoBehaviour
     {
         bool isUpgradeAvailable = false;
         isAvailableForUnlock = false;
+        // The slot's countdown, if any, is replaced by the new item's.
+        StopAllCoroutines();
+        remainingTime = 0;
         if(_equippedItem != null)
         {
             // Takes the upgrade flag from an unslotted (SlotId 0), non-running (FinishAt below 0)
@@ -43,8 +46,7 @@ public class UIHeroSupply : MonoBehaviour
             if(item != null)
                 isUpgradeAvailable = item.IsUpgradeAvailable;
 
-            // The timer text updates only when FinishAt is positive. Otherwise remainingTime keeps
-            // its earlier value.
+            // The timer text updates only when FinishAt is positive. Otherwise no countdown runs.
             if(_equippedItem.FinishAt > 0)
             {
                 remainingTime = Utils.GetRemainingTime(_equippedItem.FinishAt);
@@ -71,7 +73,7 @@ public class UIHeroSupply : MonoBehaviour
 
         NGUITools.SetActive(levelLabel.transform.parent.gameObject, _equippedItem != null);
         NGUITools.SetActive(timerLabel.transform.parent.gameObject, _equippedItem != null);
-        itemIcon.spriteName = UIHeroSupplies.GetIconSupplySprite(_equippedItem.SuppliesId);
+        itemIcon.spriteName = _equippedItem != null ? UIHeroSupplies.GetIconSupplySprite(_equippedItem.SuppliesId) : "supplies_placeholder";
         NGUITools.SetActive(isAvailableIcon.gameObject, isUpgradeAvailable);
 
         backgroundSprite.color = isUpgradeAvailable ? upgradeTint : defaultTint;

@@ -157,6 +157,8 @@ public class UIMoreItemsSlider : MonoBehaviour
     public void SetAsBuy(Action<uint> ButtonAction, bool fromAlliance, Item item, uint maxValue)
     {
         areFewerItems = false;
+        isBookmark = false;
+        kind = fromAlliance ? Kind.buyAlliance : Kind.buyStore;
         unitCost = (uint)item.GoldCost;
         iconA.spriteName = item.GetIconSpriteName();
         itemNameA.text = item.GetTitle();
@@ -181,6 +183,8 @@ public class UIMoreItemsSlider : MonoBehaviour
     public void SetAsUse(Action<uint> ButtonAction, Item item, uint maxValue)
     {
         areFewerItems = false;
+        isBookmark = false;
+        kind = Kind.use;
         getItemButton.isEnabled = true;
         minusButton.isEnabled = true;
         plusButton.isEnabled = true;
@@ -209,6 +213,9 @@ public class UIMoreItemsSlider : MonoBehaviour
     {
         this.isBookmark = isBookmark;
         this.areFewerItems = areFewerItems;
+        // Set before the initial values, which round by the kind; an amount has no unit cost.
+        kind = Kind.amount;
+        unitCost = 0;
 
         getItemButton.isEnabled = true;
         minusButton.isEnabled = true;
@@ -407,14 +414,15 @@ public class UIMoreItemsSlider : MonoBehaviour
         // text; it is put back at the end.
         EventDelegate.Remove(valueInput.onChange, CheckSliderInput);
 
-        var val = float.Parse(valueInput.value);
+        var val = string.IsNullOrEmpty(valueInput.value) ? 0f : float.Parse(valueInput.value);
 
         if (kind == Kind.amount)
         {
             val = FormatToBigUnit(val);
             SetMaxLimit(val);
         }
-        if (!string.IsNullOrEmpty(valueInput.value) && val != 0f)
+        // With no range (a zero limit) the slider stays at 0.
+        if (!string.IsNullOrEmpty(valueInput.value) && val != 0f && maxValue != 0)
         {
             // Rounded to 6 places so tiny float errors do not land the slider just under a full
             // step.

@@ -80,6 +80,8 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 	public void ShowItemsAmountLordXp()
 	{
 		selectedItemCategory = ItemsHandler.ItemCategoryTypeNames.lordXp;
+		isBookmark = false;
+		areFewerItems = false;
 		Hero hero = Game.Instance.HeroHandler.Hero;
 		// One past the experience still missing for the next level, so spending it reaches that
 		// level.
@@ -100,14 +102,14 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 			// what can still be bought so the capacity cap is not exceeded.
 			slotsFromItems = item.Amount * 5;
 		}
-		// uint subtraction; it assumes owned item slots plus current capacity do not exceed the
-		// maximum.
-		selectedQuantity = Game.Instance.MaxBookmarksCapacity - Game.Instance.BookmarksCapacity - (uint)slotsFromItems;
+		// None when owned item slots plus current capacity reach the maximum.
+		selectedQuantity = (uint)Math.Max(0L, (long)Game.Instance.MaxBookmarksCapacity - Game.Instance.BookmarksCapacity - slotsFromItems);
 		UIWindow.Show(GetComponent<UIPanel>(), true);
 	}
 
 	public void ShowItemsAmountStamina()
 	{
+		isBookmark = false;
 		areFewerItems = true;
 		selectedItemCategory = ItemsHandler.ItemCategoryTypeNames.heroStamina;
 		int missingStamina = Game.Instance.HeroHandler.Stamina.Capacity - Game.Instance.HeroHandler.Stamina.Amount;
@@ -139,7 +141,7 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 			{
 				slotsFromItems = item.Amount * 5;
 			}
-			obtainableQuantity = Game.Instance.MaxBookmarksCapacity - Game.Instance.BookmarksCapacity - (uint)slotsFromItems;
+			obtainableQuantity = Math.Max(0L, (long)Game.Instance.MaxBookmarksCapacity - Game.Instance.BookmarksCapacity - slotsFromItems);
 			maxQuantity = (uint)obtainableQuantity;
 			bool showNoItems = myResourceQuantity == 0 && obtainableQuantity == 0;
 			NGUITools.SetActive(noItems.gameObject, showNoItems);
@@ -224,7 +226,7 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 			long amount = (long)(myArrangement.TotalQuantity + ((storeArrangement.Steps.Length > 0) ? storeArrangement.TotalQuantity : 0)) - (long)value;
 			// Clamped at zero so a large step below the current total never wraps around when cast
 			// to uint.
-			StartCoroutine(ComputeList((uint)Mathf.Max(0f, amount)));
+			StartCoroutine(ComputeList((uint)Math.Max(0L, amount)));
 		}
 	}
 
@@ -241,7 +243,7 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 			ItemsArranger.Step firstStep = arrangement.Steps[0];
 			uint value = Math.Max(list.First((Item x) => x.Id == firstStep.ItemId.ToString()).Quantity, incrementValue);
 			long amount = (long)(myArrangement.TotalQuantity + ((storeArrangement.Steps.Length > 0) ? storeArrangement.TotalQuantity : 0)) + (long)value;
-			StartCoroutine(ComputeList((uint)Mathf.Max(0f, amount)));
+			StartCoroutine(ComputeList((uint)Math.Max(0L, amount)));
 		}
 	}
 
@@ -331,7 +333,7 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 		grid.repositionNow = true;
 		// The leftover is arranged total minus the requested amount; cost is shown only when the
 		// store covered a shortfall.
-		moreItemsSlider.UpdateResults(Utils.FormatNumber(myArrangement.TotalQuantity + ((storeArrangement.Steps.Length > 0) ? storeArrangement.TotalQuantity : 0) - amount), (storeArrangement.Steps.Length > 0 && quantityDifference < 0) ? storeArrangement.TotalPrice : 0u, Utils.FormatNumber(myArrangement.TotalQuantity + ((storeArrangement.Steps.Length > 0) ? storeArrangement.TotalQuantity : 0)));
+		moreItemsSlider.UpdateResults(Utils.FormatNumber((long)myArrangement.TotalQuantity + ((storeArrangement.Steps.Length > 0) ? storeArrangement.TotalQuantity : 0) - amount), (storeArrangement.Steps.Length > 0 && quantityDifference < 0) ? storeArrangement.TotalPrice : 0u, Utils.FormatNumber(myArrangement.TotalQuantity + ((storeArrangement.Steps.Length > 0) ? storeArrangement.TotalQuantity : 0)));
 		started = false;
 	}
 

@@ -46,6 +46,8 @@ public class UIWatchtower : MonoBehaviour
 
 	public void UpdateView()
 	{
+		// A rebuild still waiting is replaced, so the marches are listed once.
+		StopAllCoroutines();
 		StartCoroutine(IUpdateView());
 	}
 

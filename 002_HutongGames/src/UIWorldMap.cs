@@ -279,7 +279,7 @@ public class UIWorldMap : MonoBehaviour
                 leftSidePointsLabel.text = left.ToString();
                 flagsInvestedCompleted += 1;
             }));
-            seq.Append(t.DOScale(Vector3.zero, 0.15f));
+            seq.Append(t.DOScale(Vector3.zero, 0.15f).OnComplete(() => Destroy(t.gameObject)));
 
             // The remainder is added while the loop is still queuing, so it is already in `left`
             // before the per-flag OnComplete steps add on top of it.

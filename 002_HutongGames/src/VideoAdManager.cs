@@ -65,12 +65,13 @@ public class VideoAdManager : MonoBehaviour
             }
             case ShowResult.Skipped:
             {
-                // Only Failed unblocks the UI here. After Finished, unblocking is left to the
+                // Skipped and Failed unblock the UI here. After Finished, unblocking is left to the
                 // reward handling.
                 if (PlayerPrefs.HasKey(playerPrefsString))
                 {
                     PlayerPrefs.DeleteKey(playerPrefsString);
                 }
+                GameManager.Instance.UnBlockUI();
                 break;
             }
             case ShowResult.Failed:

@@ -113,8 +113,8 @@ namespace HutongGames.PlayMaker.Actions
             left.rightAnchor.absolute = 0;
             left.rightAnchor.relative = 0;
             right.leftAnchor.target = child.transform;
-            right.rightAnchor.absolute = 0;
-            right.rightAnchor.relative = 1;
+            right.leftAnchor.absolute = 0;
+            right.leftAnchor.relative = 1;
             bottom.topAnchor.target = child.transform;
             bottom.topAnchor.absolute = 0;
             bottom.topAnchor.relative = 0;

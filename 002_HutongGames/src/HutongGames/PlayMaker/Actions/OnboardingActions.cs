@@ -232,6 +232,8 @@ namespace HutongGames.PlayMaker.Actions
             // found bar is removed at the end of construction.
             if (timerFound && (timer == null))
             {
+                // Cleared as a press clears it, so the buttons' handlers act no more.
+                timerFound = false;
                 Finish();
                 DeactivateStep();
             }
