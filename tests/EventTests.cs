@@ -105,6 +105,15 @@ public class EventTests : UITest
 			"\"winnerPrizes\":{\"prize1\":{\"items\":[{\"amount\":2,\"id\":\"27\"}]}},\"prizesTop100SecondPlace\":{\"1\":[{\"amount\":9,\"id\":\"26\"}]}," + Prizes)));
 	}
 
+	/// <summary>
+	/// A KvK event between kingdoms 1 and 2 (shown as 11 and 12) with the given solo and alliance sections.
+	/// </summary>
+	private static KvKGameEvent KvK(string sections)
+	{
+		Game.Instance.Kingdoms = new KingdomsHandler((JSONArray)JSON.Parse("{\"k\":[{\"id\":1,\"displayId\":11},{\"id\":2,\"displayId\":12}]}").GetValue("k"));
+		return new KvKGameEvent(JSON.Parse(Event("Kingdom war", "kill", "\"myKingdom\":1,\"otherKingdom\":2,\"howToEarnPoints\":{\"trainTier4\":5}," + sections)));
+	}
+
 	internal static AllianceGameEvent Alliance()
 	{
 		return new AllianceGameEvent(JSON.Parse(Event("Gather", "gather", "\"howToEarnPoints\":{},\"points\":50," + Prizes)));
@@ -262,9 +271,7 @@ public class EventTests : UITest
 	[Fact]
 	public void PickerOpensTheKvKEventWithItsHeaderSoloAndAllianceSections()
 	{
-		Game.Instance.Kingdoms = new KingdomsHandler((JSONArray)JSON.Parse("{\"k\":[{\"id\":1,\"displayId\":11},{\"id\":2,\"displayId\":12}]}").GetValue("k"));
-		KvKGameEvent kvk = new KvKGameEvent(JSON.Parse(Event("Kingdom war", "kill", "\"myKingdom\":1,\"otherKingdom\":2,\"howToEarnPoints\":{\"trainTier4\":5}," +
-			"\"solo\":{\"points\":150," + Prizes + "},\"alliance\":{\"points\":250," + Prizes + "}")));
+		KvKGameEvent kvk = KvK("\"solo\":{\"points\":150," + Prizes + "},\"alliance\":{\"points\":250," + Prizes + "}");
 		Game.Instance.GameEvents = new List<GameEvent> { Alliance(), kvk };
 		manager.uiScripts.uiGameEvent.currentEvent = screen;
 		UIEventTypePicker picker = Add<UIEventTypePicker>();
@@ -300,9 +307,7 @@ public class EventTests : UITest
 	[Fact]
 	public void KvKEventWithOnlyTheAllianceSectionFillsItAndAFlagChangeLeavesTheScreen()
 	{
-		Game.Instance.Kingdoms = new KingdomsHandler((JSONArray)JSON.Parse("{\"k\":[{\"id\":1,\"displayId\":11},{\"id\":2,\"displayId\":12}]}").GetValue("k"));
-		Open(new KvKGameEvent(JSON.Parse(Event("Kingdom war", "kill", "\"myKingdom\":1,\"otherKingdom\":2,\"howToEarnPoints\":{\"trainTier4\":5}," +
-			"\"alliance\":{\"points\":250," + Prizes + "}"))));
+		Open(KvK("\"alliance\":{\"points\":250," + Prizes + "}"));
 
 		Assert.Equal(new[] { "eventTitle", "eventHeader", "eventHowItWorks", "eventTimer", "eventPoints", "eventPrizes", "eventLeadersPrizes",
 			"eventAllianceParticipation" }, Blocks());
