@@ -44,7 +44,7 @@ public class Barracks : Building
 		get
 		{
 			// Type number 10. It must stay unique among the building kinds.
-			return 10;
+			return (int)BuildingsTypes.BuildingsEnum.Barracks;
 		}
 	}
 

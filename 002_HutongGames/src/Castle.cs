@@ -43,7 +43,7 @@ public class Castle : Building
 		get
 		{
 			// Type number 1. The castle is the one kind with a details text.
-			return 1;
+			return (int)BuildingsTypes.BuildingsEnum.Castle;
 		}
 	}
 
@@ -74,25 +74,25 @@ public class Castle : Building
 		return string.Concat(new object[]
 		{
 			"Wood Production: ",
-			Game.Instance.getResource(2).OverallHourlyIncome,
+			Game.Instance.getResource((int)global::ResourceType.Wood).OverallHourlyIncome,
 			"\nWood Capacity: ",
-			Game.Instance.getResource(2).Capacity,
+			Game.Instance.getResource((int)global::ResourceType.Wood).Capacity,
 			"\nStone Production: ",
-			Game.Instance.getResource(1).OverallHourlyIncome,
+			Game.Instance.getResource((int)global::ResourceType.Stone).OverallHourlyIncome,
 			"\nStone Capacity: ",
-			Game.Instance.getResource(1).Capacity,
+			Game.Instance.getResource((int)global::ResourceType.Stone).Capacity,
 			"\nOre Production: ",
-			Game.Instance.getResource(3).OverallHourlyIncome,
+			Game.Instance.getResource((int)global::ResourceType.Iron).OverallHourlyIncome,
 			"\nOre Capacity: ",
-			Game.Instance.getResource(3).Capacity,
+			Game.Instance.getResource((int)global::ResourceType.Iron).Capacity,
 			"\nFood Production: ",
-			Game.Instance.getResource(4).OverallHourlyIncome,
+			Game.Instance.getResource((int)global::ResourceType.Food).OverallHourlyIncome,
 			"\nFood Capacity: ",
-			Game.Instance.getResource(4).Capacity,
+			Game.Instance.getResource((int)global::ResourceType.Food).Capacity,
 			"\nSilver Production: ",
-			Game.Instance.getResource(5).OverallHourlyIncome,
+			Game.Instance.getResource((int)global::ResourceType.Silver).OverallHourlyIncome,
 			"\nSilver Capacity: ",
-			Game.Instance.getResource(5).Capacity
+			Game.Instance.getResource((int)global::ResourceType.Silver).Capacity
 		});
 	}
 }

@@ -44,7 +44,7 @@ public class Embassy : Building
 		get
 		{
 			// Type number 16. It must stay unique among the building kinds.
-			return 16;
+			return (int)BuildingsTypes.BuildingsEnum.Embassy;
 		}
 	}
 

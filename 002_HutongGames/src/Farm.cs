@@ -43,7 +43,7 @@ public class Farm : Building
 		get
 		{
 			// Type number 6. It must stay unique among the building kinds.
-			return 6;
+			return (int)BuildingsTypes.BuildingsEnum.Farm;
 		}
 	}
 
@@ -61,7 +61,7 @@ public class Farm : Building
 		{
 			// Resource 4 is the food listed in the castle details. Any change must match those
 			// numbers.
-			return 4;
+			return (int)global::ResourceType.Food;
 		}
 	}
 }

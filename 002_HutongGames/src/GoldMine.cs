@@ -43,7 +43,7 @@ public class GoldMine : Building
 		get
 		{
 			// Type number 15. It must stay unique among the building kinds.
-			return 15;
+			return (int)BuildingsTypes.BuildingsEnum.GoldMine;
 		}
 	}
 

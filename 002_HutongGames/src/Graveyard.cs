@@ -45,7 +45,7 @@ public class Graveyard : Building
 		get
 		{
 			// Type number 3. It yields no resource.
-			return 3;
+			return (int)BuildingsTypes.BuildingsEnum.Graveyard;
 		}
 	}
 

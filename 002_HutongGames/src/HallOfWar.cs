@@ -43,7 +43,7 @@ public class HallOfWar : Building
 		get
 		{
 			// Type number 17. It must stay unique among the building kinds.
-			return 17;
+			return (int)BuildingsTypes.BuildingsEnum.HallOfWar;
 		}
 	}
 

@@ -43,7 +43,7 @@ public class Hospital : Building
 		get
 		{
 			// Type number 12. It must stay unique among the building kinds.
-			return 12;
+			return (int)BuildingsTypes.BuildingsEnum.Hospital;
 		}
 	}
 

@@ -43,7 +43,7 @@ public class House : Building
 		get
 		{
 			// Type number 5. It must stay unique among the building kinds.
-			return 5;
+			return (int)BuildingsTypes.BuildingsEnum.House;
 		}
 	}
 
@@ -61,7 +61,7 @@ public class House : Building
 		{
 			// Resource 5 is the silver listed in the castle details. Any change must match those
 			// numbers.
-			return 5;
+			return (int)global::ResourceType.Silver;
 		}
 	}
 }

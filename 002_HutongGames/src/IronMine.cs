@@ -43,7 +43,7 @@ public class IronMine : Building
 		get
 		{
 			// Type number 8. It must stay unique among the building kinds.
-			return 8;
+			return (int)BuildingsTypes.BuildingsEnum.IronMine;
 		}
 	}
 
@@ -61,7 +61,7 @@ public class IronMine : Building
 		{
 			// Resource 3 is the ore listed in the castle details. Any change must match those
 			// numbers.
-			return 3;
+			return (int)global::ResourceType.Iron;
 		}
 	}
 }

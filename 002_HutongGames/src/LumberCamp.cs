@@ -43,7 +43,7 @@ public class LumberCamp : Building
 		get
 		{
 			// Type number 7. It must stay unique among the building kinds.
-			return 7;
+			return (int)BuildingsTypes.BuildingsEnum.LumberCamp;
 		}
 	}
 
@@ -61,7 +61,7 @@ public class LumberCamp : Building
 		{
 			// Resource 2 is the wood listed in the castle details. Any change must match those
 			// numbers.
-			return 2;
+			return (int)global::ResourceType.Wood;
 		}
 	}
 }

@@ -77,7 +77,7 @@ public class UIUpgradeSuppliesOverlay : MonoBehaviour
 		// Zero at max level, so the item count check below passes.
 		int requiredQuantity = itemDef.MaxLevel > currentItem.CurrentLevel ? itemDef.Levels[currentItem.CurrentLevel].QuantityRequired : 0;
 
-		bool isSilverEnough = Game.Instance.getResource(5).Amount >= (ulong)nextLevel.SilverCost;
+		bool isSilverEnough = Game.Instance.getResource((int)ResourceType.Silver).Amount >= (ulong)nextLevel.SilverCost;
 		bool isItemCountEnough = currentItem.ItemsOwned >= requiredQuantity || requiredQuantity <= 0; // max level
 
 		upgradable = isItemCountEnough && isSilverEnough && itemDef.MaxLevel > currentItem.CurrentLevel;
@@ -105,7 +105,7 @@ public class UIUpgradeSuppliesOverlay : MonoBehaviour
 		{
 			// Passes the shortfall to the resources window. Example: cost 1200 with 1000 owned
 			// gives 200.
-			AddButtonForNotEnoughResources(silverRequirement.gameObject, 5, (int)(nextLevel.SilverCost - (long)Game.Instance.getResource(5).Amount));
+			AddButtonForNotEnoughResources(silverRequirement.gameObject, (int)ResourceType.Silver, (int)(nextLevel.SilverCost - (long)Game.Instance.getResource((int)ResourceType.Silver).Amount));
 		}
 		else if(silverRequirementButton != null)
 		{

@@ -54,12 +54,12 @@ namespace HutongGames.PlayMaker.Actions
             // is in progress.
             switch (typeBuilding)
             {
-                case 6:
+                case (int)BuildingsTypes.BuildingsEnum.Farm:
                     if (Game.Instance.HasFarmBuildingBuilt())
                     {
                         Fsm.Event(SkipBuildingSteps);
                     }
-                    else if (GameManager.isBuildingInProgress && GameManager.isBuildingType == 6)
+                    else if (GameManager.isBuildingInProgress && GameManager.isBuildingType == (int)BuildingsTypes.BuildingsEnum.Farm)
                     {
                         Fsm.Event(GoToBuildStep);
                     }
@@ -68,12 +68,12 @@ namespace HutongGames.PlayMaker.Actions
                         Fsm.Event(GoToNextStep);
                     }
                     break;
-                case 10:
+                case (int)BuildingsTypes.BuildingsEnum.Barracks:
                     if (Game.Instance.HasBarrackBuildingBuilt())
                     {
                         Fsm.Event(SkipBuildingSteps);
                     }
-                    else if (GameManager.isBuildingInProgress && GameManager.isBuildingType == 10)
+                    else if (GameManager.isBuildingInProgress && GameManager.isBuildingType == (int)BuildingsTypes.BuildingsEnum.Barracks)
                     {
                         Fsm.Event(GoToBuildStep);
                     }
@@ -216,7 +216,7 @@ namespace HutongGames.PlayMaker.Actions
                 if (t != null && t.QueueTimer is UpgradeBuildingTimer)
                 {
                     // Only bars for building type 6 are matched.
-                    if (((UpgradeBuildingTimer)t.QueueTimer).TypeId == 6)
+                    if (((UpgradeBuildingTimer)t.QueueTimer).TypeId == (int)BuildingsTypes.BuildingsEnum.Farm)
                     {
                         return t;
                     }
