@@ -9,10 +9,6 @@ public class FacebookBridge
 	
 	private List<IAPProduct> productData = new List<IAPProduct>();
 
-	public FacebookBridge()
-	{
-	}
-
 	/// <summary>
 	/// Init the specified notUsed.
 	/// /// The argument is used by other stores (mainly ios) to call back into monobehavior

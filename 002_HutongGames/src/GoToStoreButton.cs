@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class GoToStoreButton : MonoBehaviour 
 {
-	public GoToStoreButton() {}
-
 	/// <summary>
 	/// NGUI sends OnClick here when the button is pressed; it opens the store window.
 	/// </summary>

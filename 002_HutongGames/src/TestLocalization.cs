@@ -3,8 +3,6 @@ using I2.Loc;
 
 public class TestLocalization : MonoBehaviour 
 {
-	public TestLocalization() {}
-
 
 	// Use this for initialization
 	void Start () 

@@ -6,8 +6,6 @@ using WebSocketSharp;
 /// </summary>
 public class WebSocketTest : MonoBehaviour 
 {
-	public WebSocketTest() {}
-
 	void Start ()
 	{
 	}
