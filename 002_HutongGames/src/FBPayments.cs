@@ -73,8 +73,8 @@ public class FBPayments : MonoBehaviour  {
 		JSONNode data	= JSON.Parse(result.RawResult).GetValue("data") as JSONNode;		
 		JSONArray price	= data.GetValue("price") as JSONArray;
 
-		string currency = ConvertJson.ToString(((JSONNode)price[0]).GetValue("currency"));
-		string amount	= ConvertJson.ToString(((JSONNode)price[0]).GetValue("amount"));
+		string currency = ConvertJson.ToString(price[0].GetValue("currency"));
+		string amount	= ConvertJson.ToString(price[0].GetValue("amount"));
 
 	}
 	

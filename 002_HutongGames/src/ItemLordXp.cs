@@ -54,7 +54,7 @@ public class ItemLordXp : Item
 		// Listeners are cleared here so that redisplaying the same card does not stack use
 		// handlers.
 		uiItem.useButton.onClick.Clear();
-		if ((bool)uiItem.useButton)
+		if (uiItem.useButton)
 		{
 			EventDelegate.Add(uiItem.useButton.onClick, delegate
 			{
@@ -67,12 +67,12 @@ public class ItemLordXp : Item
 	{
 		base.SetItemForBuy(uiItem);
 		SetUpSprites(uiItem);
-		if ((bool)uiItem.purchaseButton)
+		if (uiItem.purchaseButton)
 		{
 			uiItem.purchaseButton.onClick.Clear();
 			EventDelegate.Add(uiItem.purchaseButton.onClick, uiItem.BuyItem);
 		}
-		if ((bool)uiItem.useButton)
+		if (uiItem.useButton)
 		{
 			EventDelegate.Add(uiItem.useButton.onClick, delegate
 			{
@@ -88,7 +88,7 @@ public class ItemLordXp : Item
 	{
 		base.SetItemForBuyAndUse(uiItem);
 		SetUpSprites(uiItem);
-		if ((bool)uiItem.purchaseButton)
+		if (uiItem.purchaseButton)
 		{
 			uiItem.purchaseButton.onClick.Clear();
 			EventDelegate.Add(uiItem.purchaseButton.onClick, delegate

@@ -47,7 +47,7 @@ public class ItemResetHeroPreset : Item
 		base.SetItemForDisplay(uiItem, false);
 		uiItem.SetIconSize(92, 92);
 		uiItem.SetInfoButtonState(visible: true);
-		if ((bool)uiItem.infoButton)
+		if (uiItem.infoButton)
 		{
 			EventDelegate.Add(uiItem.infoButton.onClick, delegate
 			{
@@ -59,7 +59,7 @@ public class ItemResetHeroPreset : Item
 	public override void SetItemForBuy(UIItem uiItem)
 	{
 		base.SetItemForBuy(uiItem);
-		if ((bool)uiItem.purchaseButton)
+		if (uiItem.purchaseButton)
 		{
 			EventDelegate.Add(uiItem.purchaseButton.onClick, uiItem.BuyItem);
 		}
@@ -71,7 +71,7 @@ public class ItemResetHeroPreset : Item
 	public override void SetItemForBuyAndUse(UIItem uiItem)
 	{
 		base.SetItemForBuyAndUse(uiItem);
-		if ((bool)uiItem.purchaseButton)
+		if (uiItem.purchaseButton)
 		{
 			EventDelegate.Add(uiItem.purchaseButton.onClick, uiItem.BuyAndUseItem);
 		}

@@ -48,7 +48,7 @@ public class ItemResetMarchPreset : Item
 		base.SetItemForDisplay(uiItem, false);
 		uiItem.SetIconSize(92, 92);
 		uiItem.SetInfoButtonState(visible: true);
-		if ((bool)uiItem.infoButton)
+		if (uiItem.infoButton)
 		{
 			EventDelegate.Add(uiItem.infoButton.onClick, delegate
 			{
@@ -60,7 +60,7 @@ public class ItemResetMarchPreset : Item
 	public override void SetItemForBuy(UIItem uiItem)
 	{
 		base.SetItemForBuy(uiItem);
-		if ((bool)uiItem.purchaseButton)
+		if (uiItem.purchaseButton)
 		{
 			EventDelegate.Add(uiItem.purchaseButton.onClick, uiItem.BuyItem);
 		}
@@ -72,7 +72,7 @@ public class ItemResetMarchPreset : Item
 	public override void SetItemForBuyAndUse(UIItem uiItem)
 	{
 		base.SetItemForBuyAndUse(uiItem);
-		if ((bool)uiItem.purchaseButton)
+		if (uiItem.purchaseButton)
 		{
 			EventDelegate.Add(uiItem.purchaseButton.onClick, uiItem.BuyAndUseItem);
 		}

@@ -31,7 +31,7 @@ public class ResearchTimer : QueueTimer
             // The type id indexes ResearchTypes.names directly, so a type with no matching entry
             // throws here; the text is fixed at construction and does not follow later language
             // changes.
-            m_Description = ScriptLocalization.Research + " " + ResearchTypes.names[(int)m_TypeId] + " " + ScriptLocalization.Level + " " + m_Level;
+            m_Description = ScriptLocalization.Research + " " + ResearchTypes.names[m_TypeId] + " " + ScriptLocalization.Level + " " + m_Level;
 		}
 
         public override bool isHelpRequested()

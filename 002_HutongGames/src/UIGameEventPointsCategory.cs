@@ -10,5 +10,5 @@ public class UIGameEventPointsCategory : UIGameEventBlock
 	/// Fixed 140 for the header plus one grid cell per spawned row; with 4 rows of 60, the height
 	/// is 380.
 	/// </summary>
-	public override float BlockHeight => 140f + (float)grid.transform.childCount * grid.cellHeight;
+	public override float BlockHeight => 140f + grid.transform.childCount * grid.cellHeight;
 }

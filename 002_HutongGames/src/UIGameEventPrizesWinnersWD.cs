@@ -9,7 +9,7 @@ public class UIGameEventPrizesWinnersWD : UIGameEventBlock
 		get
 		{
 			// Base 375 plus one reward cell per reward row under the first prize.
-			return 375f + (float)prize1.rewardsGrid.transform.childCount * prize1.rewardsGrid.cellHeight;
+			return 375f + prize1.rewardsGrid.transform.childCount * prize1.rewardsGrid.cellHeight;
 		}
 	}
 }

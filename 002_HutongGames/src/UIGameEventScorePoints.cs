@@ -9,5 +9,5 @@ public class UIGameEventScorePoints : UIGameEventBlock
 	/// <summary>
 	/// Same sizing as the points category: 140 plus one cell per row.
 	/// </summary>
-	public override float BlockHeight => 140f + (float)grid.transform.childCount * grid.cellHeight;
+	public override float BlockHeight => 140f + grid.transform.childCount * grid.cellHeight;
 }
