@@ -20,7 +20,7 @@ public class Alliance
 			ID = ConvertJson.ToInt32(obj);
 
 		if(allianceJson.TryGetValue( "members_power", out obj))
-			Power = ConvertJson.To_UInt64(obj);
+			Power = ConvertJson.ToUInt64(obj);
 
 		if(allianceJson.TryGetValue( "giftLevel", out obj))
 			GiftLevel = ConvertJson.ToUInt32(obj);

@@ -33,7 +33,7 @@ public static class ConvertJson
 		return Convert.ToInt64(Number(value), CultureInfo.InvariantCulture);
 	}
 
-	public static ulong To_UInt64(object value)
+	public static ulong ToUInt64(object value)
 	{
 		return Convert.ToUInt64(Number(value), CultureInfo.InvariantCulture);
 	}

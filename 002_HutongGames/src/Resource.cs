@@ -14,8 +14,8 @@ public class Resource
 	/// </summary>
 	public Resource(JSONNode json)
 	{
-		Amount = ConvertJson.To_UInt64(json.GetValue("amount"));
-		Capacity = ConvertJson.To_UInt64(json.GetValue("capacity"));
+		Amount = ConvertJson.ToUInt64(json.GetValue("amount"));
+		Capacity = ConvertJson.ToUInt64(json.GetValue("capacity"));
 		OverallHourlyIncome = ConvertJson.ToInt64(json.GetValue("hourlyIncome"));
 	}
 
