@@ -29,14 +29,14 @@ public class IAPStoreManager : MonoBehaviour
 
     private void HandleAssetBundles()
     {
-        bool isFirstTime = PlayerPrefs.HasKey("showAssetBundlePack");
-        if (isFirstTime == false)
+        bool hasSavedBefore = PlayerPrefs.HasKey("showAssetBundlePack");
+        if (hasSavedBefore == false)
         {
             PlayerPrefs.SetInt("showAssetBundlePack", 0);
             PlayerPrefs.Save();
         }
 
-        if (isFirstTime == false)
+        if (hasSavedBefore == false)
         {
             PlayerPrefs.SetInt("activePackId", 0); // set to 0 since it's first time we save
             PlayerPrefs.Save();

@@ -131,13 +131,13 @@ public class UICollectRewardModal : MonoBehaviour
     
     private void SetAnchorsItems(GameObject go)
     {
-	    UIWidget kingdomWidget = go.GetComponent<UIWidget>();
-	    kingdomWidget.leftAnchor.target = scrollView.transform;
+	    UIWidget widget = go.GetComponent<UIWidget>();
+	    widget.leftAnchor.target = scrollView.transform;
 	    // Items stretch to the scroll view width with 40 units of margin on each side.
-	    kingdomWidget.leftAnchor.Set(0f, 40f);
-	    kingdomWidget.rightAnchor.target = scrollView.transform;
-	    kingdomWidget.rightAnchor.Set(1f, -40f);
-	    kingdomWidget.updateAnchors = UIRect.AnchorUpdate.OnUpdate;
-	    kingdomWidget.ResetAndUpdateAnchors();
+	    widget.leftAnchor.Set(0f, 40f);
+	    widget.rightAnchor.target = scrollView.transform;
+	    widget.rightAnchor.Set(1f, -40f);
+	    widget.updateAnchors = UIRect.AnchorUpdate.OnUpdate;
+	    widget.ResetAndUpdateAnchors();
     }
 }

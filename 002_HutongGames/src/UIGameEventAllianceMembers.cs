@@ -36,17 +36,17 @@ public class UIGameEventAllianceMembers : MonoBehaviour
 		JSONArray allianceEventMembers = Game.Instance.AllianceEventMembers;
 		for (int i = 0; i < allianceEventMembers.Count; i++)
 		{
-			GameObject gameObject = NGUITools.AddChild(grid.gameObject, memberPrefab);
-			UIWidget component = gameObject.GetComponent<UIWidget>();
-			UIGameEventAllianceMemberDisplay component2 = gameObject.GetComponent<UIGameEventAllianceMemberDisplay>();
-			component2.Set(allianceEventMembers[i]);
+			GameObject row = NGUITools.AddChild(grid.gameObject, memberPrefab);
+			UIWidget widget = row.GetComponent<UIWidget>();
+			UIGameEventAllianceMemberDisplay memberDisplay = row.GetComponent<UIGameEventAllianceMemberDisplay>();
+			memberDisplay.Set(allianceEventMembers[i]);
 			// Rows anchor to the grid's parent with an inset of 10 on each side, so they stretch
 			// to the visible width.
-			component.leftAnchor.target = grid.transform.parent.transform;
-			component.rightAnchor.target = grid.transform.parent.transform;
-			component.leftAnchor.absolute = 10;
-			component.rightAnchor.absolute = -10;
-			component.ResetAndUpdateAnchors();
+			widget.leftAnchor.target = grid.transform.parent.transform;
+			widget.rightAnchor.target = grid.transform.parent.transform;
+			widget.leftAnchor.absolute = 10;
+			widget.rightAnchor.absolute = -10;
+			widget.ResetAndUpdateAnchors();
 		}
 		grid.Reposition();
 		// Asks the grid to lay out again on a later update as well, after the anchors have

@@ -64,7 +64,6 @@ public class UIGameEventRegionIsContested : MonoBehaviour
 		// The world map is shown before moving to the region so the jump happens on the visible
 		// map.
 		UIWindow.Show(GameManager.Instance.uiWindows.uiWorldMap, true);
-		int idx = WorldMap2D.instance.GetCountryIndex(region.IDWorldMap.ToString());
 		GameManager.Instance.uiScripts.uiWorldMap.GoToRegion(WorldMap2D.instance.GetCountryIndex(region.IDWorldMap.ToString()), region);
 	}
 }

@@ -19,15 +19,15 @@ public class UIGameEventRegionsStatus : UIGameEventBlock
 	/// </summary>
 	public void SetupVisuals(WorldDominationEvent activeEvent)
 	{
-		int num = 0;
-		int num2 = 0;
+		int contestedCount = 0;
+		int ownedCount = 0;
 		// Clears the rows from the previous call so repeated setups do not stack duplicates.
 		ClearList(grid.gameObject);
 		for (int i = 0; i < Game.Instance.RegionsWorldDomination.Count; i++)
 		{
 			if (Game.Instance.RegionsWorldDomination[i].Side == activeEvent.UserFaction)
 			{
-				num2++;
+				ownedCount++;
 			}
 			if (!Game.Instance.RegionsWorldDomination[i].IsContested())
 			{
@@ -35,30 +35,29 @@ public class UIGameEventRegionsStatus : UIGameEventBlock
 			}
 			// Only the first three contested regions get a row, but the count keeps going so the
 			// show-more check sees the real total.
-			if (num < 3)
+			if (contestedCount < 3)
 			{
-				UIGameEventRegionIsContested uIGameEventRegionIsContested = Object.Instantiate(contestedRegionComponent);
-				uIGameEventRegionIsContested.transform.SetParent(grid.transform);
-				uIGameEventRegionIsContested.transform.localScale = Vector3.one;
-				UIWidget component = uIGameEventRegionIsContested.GetComponent<UIWidget>();
-				component.rightAnchor.target = grid.transform;
+				UIGameEventRegionIsContested contestedRow = Object.Instantiate(contestedRegionComponent);
+				contestedRow.transform.SetParent(grid.transform);
+				contestedRow.transform.localScale = Vector3.one;
+				UIWidget widget = contestedRow.GetComponent<UIWidget>();
+				widget.rightAnchor.target = grid.transform;
 				// Insets the row 20 from each side of the grid.
-				component.rightAnchor.absolute = -20;
-				component.leftAnchor.target = grid.transform;
-				component.leftAnchor.absolute = 20;
-				uIGameEventRegionIsContested.GetComponent<UIGameEventRegionIsContested>().SetVisuals(Game.Instance.RegionsWorldDomination[i], activeEvent);
+				widget.rightAnchor.absolute = -20;
+				widget.leftAnchor.target = grid.transform;
+				widget.leftAnchor.absolute = 20;
+				contestedRow.GetComponent<UIGameEventRegionIsContested>().SetVisuals(Game.Instance.RegionsWorldDomination[i], activeEvent);
 			}
-			num++;
+			contestedCount++;
 		}
 		// An empty region list gives 0/0, which is NaN for the progress bar.
-		float value = (float)num2 / (float)Game.Instance.RegionsWorldDomination.Count;
-		regionsOwnedProgress.value = value;
-		regionsOwned.text = num2 + "/" + Game.Instance.RegionsWorldDomination.Count + " " + ScriptLocalization.FlagsStatsTabRegionsControlled;
+		regionsOwnedProgress.value = (float)ownedCount / (float)Game.Instance.RegionsWorldDomination.Count;
+		regionsOwned.text = ownedCount + "/" + Game.Instance.RegionsWorldDomination.Count + " " + ScriptLocalization.FlagsStatsTabRegionsControlled;
 		grid.Reposition();
 		grid.GetComponent<UIAnchor>().enabled = true;
 		// Four or more contested regions show the button. Each call adds another click delegate,
 		// so repeated setups stack handlers.
-		if (num > 3)
+		if (contestedCount > 3)
 		{
 			showMore.gameObject.SetActive(value: true);
 			EventDelegate eventDelegate = new EventDelegate();

@@ -159,7 +159,7 @@ public class UIMoreItemsSlider : MonoBehaviour
         areFewerItems = false;
         isBookmark = false;
         kind = fromAlliance ? Kind.buyAlliance : Kind.buyStore;
-        unitCost = (uint)item.GoldCost;
+        unitCost = item.GoldCost;
         iconA.spriteName = item.GetIconSpriteName();
         itemNameA.text = item.GetTitle();
         descriptionLabelA.text = item.GetDescription();
@@ -257,7 +257,7 @@ public class UIMoreItemsSlider : MonoBehaviour
 
         this.maxValueGold = maxValueGold;
 
-        var isRenderable = kind == Kind.amount;
+        var isAmountKind = kind == Kind.amount;
 
         uint amt = 0;
 
@@ -269,7 +269,7 @@ public class UIMoreItemsSlider : MonoBehaviour
         }
         else
         {
-            amt = isRenderable
+            amt = isAmountKind
                 ? FormatToBigUnit(amount > 0 ? amount : (uint) (maxValueItems/10f))
                 : amount;
         }
@@ -350,7 +350,7 @@ public class UIMoreItemsSlider : MonoBehaviour
     {
         var selected = Mathf.Lerp(0, maxValue, slider.value);
         // The slider fraction scaled to 0..maxValue, e.g. 0.25 of 40 gives 10.
-        selectedAmount = ConvertJson.ToUInt32((object) selected);
+        selectedAmount = ConvertJson.ToUInt32(selected);
 
         switch (kind)
         {

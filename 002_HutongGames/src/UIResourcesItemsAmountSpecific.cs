@@ -252,7 +252,7 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 		// Confirmation is asked when the cost reaches 90% of gold, rounded down, or 5000,
 		// whichever comes first.
 		float goldThreshold = Mathf.Floor(Game.Instance.GoldAmount * 90 / 100);
-		if ((float)moreItemsSlider.totalCost >= goldThreshold || (float)moreItemsSlider.totalCost >= 5000f)
+		if (moreItemsSlider.totalCost >= goldThreshold || moreItemsSlider.totalCost >= 5000f)
 		{
 			GameManager.Instance.uiModals.generalModalWithConfirmation.SetValues(delegate
 			{
@@ -339,13 +339,13 @@ public class UIResourcesItemsAmountSpecific : MonoBehaviour
 
 	protected virtual void SetupAddedItem(GameObject go)
 	{
-		UIWidget component = go.GetComponent<UIWidget>();
+		UIWidget widget = go.GetComponent<UIWidget>();
 		// Stretches each row to the panel width with a 5 unit inset on both sides.
-		component.leftAnchor.target = base.transform;
-		component.leftAnchor.absolute = 5;
-		component.rightAnchor.target = base.transform;
-		component.rightAnchor.absolute = -5;
-		component.ResetAndUpdateAnchors();
+		widget.leftAnchor.target = base.transform;
+		widget.leftAnchor.absolute = 5;
+		widget.rightAnchor.target = base.transform;
+		widget.rightAnchor.absolute = -5;
+		widget.ResetAndUpdateAnchors();
 		NGUITools.MarkParentAsChanged(go);
 	}
 }

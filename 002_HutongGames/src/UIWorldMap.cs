@@ -439,10 +439,10 @@ public class UIWorldMap : MonoBehaviour
 
         if (!string.IsNullOrEmpty(value))
         {
-            float intValue;
-            if (float.TryParse(value, out intValue))
+            float parsedValue;
+            if (float.TryParse(value, out parsedValue))
             {
-                if (intValue == 0)
+                if (parsedValue == 0)
                 {
                     UIInput.current.value = "0";
                     if (!isAnimating)
@@ -451,7 +451,7 @@ public class UIWorldMap : MonoBehaviour
                     }                 
                     return;
                 }
-                else if (intValue > max)
+                else if (parsedValue > max)
                 {               
                     UIInput.current.value = max.ToString();
                 }
@@ -668,7 +668,6 @@ public class UIWorldMap : MonoBehaviour
 		}
 		var activeEvent = m_activeEvent;
 		var localTime = DateTime.UtcNow + Game.Instance.TimeOffset;
-		TimeSpan timeSpan = TimeSpan.Zero;		               
 		if (localTime > activeEvent.FinishDate) {
 			timeLeft.text = ScriptLocalization.FlagsEventFinished;
 			roundsText.text = activeEvent.totalRounds + "/" + activeEvent.totalRounds + " " + ScriptLocalization.FlagsRounds;
@@ -690,20 +689,19 @@ public class UIWorldMap : MonoBehaviour
 		// 2 ends the round 7200 s after StartDate.
 		var roundSeconds = activeEvent.roundTime * activeEvent.warRound;
 		timeLeftInRound = activeEvent.StartDate.AddSeconds (roundSeconds).Subtract (localTime);
-		timeSpan = timeLeftInRound;
 		// When the round's time runs out, the round number advances, the popup gets the new round,
 		// and the new round's regions are loaded.
 		if (timeLeftInRound <= TimeSpan.Zero) {
 			activeEvent.warRound++;
 			roundsPopup.AddItem(activeEvent.warRound.ToString());
-			GoToRound (activeEvent, (bool obj) => {
-				if (obj) {
+			GoToRound (activeEvent, (bool status) => {
+				if (status) {
 					regionInfo.SetActive (false);
 					ColorizeRegions ();
 				}
 			});
 		} else {
-            timeLeft.text = Utils.FormatTime((float)timeSpan.TotalSeconds);
+            timeLeft.text = Utils.FormatTime((float)timeLeftInRound.TotalSeconds);
 			roundsText.text = activeEvent.warRound + "/" + activeEvent.totalRounds + " " + ScriptLocalization.FlagsRounds;
 		}
 	}
@@ -766,8 +764,8 @@ public class UIWorldMap : MonoBehaviour
 		// numbers.
 		this.eventRound = int.Parse (roundsPopup.value);
 		roundsPopup.Set (this.eventRound.ToString(), false);
-		int ro = eventType == WorldDominationEventType.Active ? m_activeEvent.totalRounds : m_activeEventHistory.Rounds; 
-		roundsText.text = eventRound + "/" + ro + " " + ScriptLocalization.FlagsRounds;
+		int totalRounds = eventType == WorldDominationEventType.Active ? m_activeEvent.totalRounds : m_activeEventHistory.Rounds; 
+		roundsText.text = eventRound + "/" + totalRounds + " " + ScriptLocalization.FlagsRounds;
 		GameManager.Instance.RequestRegions (eventId, eventRound, (bool status, JSONNode message) => {
 			if (status) {
 				SetRegions (message);
@@ -800,7 +798,7 @@ public class UIWorldMap : MonoBehaviour
 
         // The server reports points as defender and attacker. The owner is the defender, so its
         // flags go to the owner's faction, and an unknown owner zeroes both.
-        switch ((Faction)Game.Instance.RegionsWorldDomination[regionIndex].Side)
+        switch (Game.Instance.RegionsWorldDomination[regionIndex].Side)
         {
             case Faction.Faction1:
                 Game.Instance.RegionsWorldDomination[regionIndex].AlliedPoints = ConvertJson.ToInt32(DictionaryExtensions.GetValue(details, "defenderFlags"));

@@ -158,9 +158,9 @@ public class VideoAdManager : MonoBehaviour
         //Analytics, Facebook, and MAT code. 
         Dictionary<string, object> iapParameters = new Dictionary<string, object>();
         string productID = "VideoAd";
-        string noAmountText = "unityRewardedVideoAds";
+        string productName = "unityRewardedVideoAds";
 
-        iapParameters.Add("Package Name", noAmountText);
+        iapParameters.Add("Package Name", productName);
         iapParameters.Add("Package ID", productID);
 
         //default time of $0.01 per video ad
@@ -174,7 +174,7 @@ public class VideoAdManager : MonoBehaviour
         {
             Facebook.Unity.FB.LogPurchase(0.01f, IAPStoreManager.Instance.currencyCode, iapParameters);
         }
-        MobileAppTrackerHandler.TrackPurchaseCompleted("0.01", productID, noAmountText, 
+        MobileAppTrackerHandler.TrackPurchaseCompleted("0.01", productID, productName, 
             IAPStoreManager.Instance.currencyCode);
     }
 

@@ -20,8 +20,7 @@ public class VipLevel
 		// "benefits" must be present, or the reads below it fail.
 		SimpleJson.JSONNode benefits = obj.GetValue("benefits") as SimpleJson.JSONNode;
 		Bonuses = new Dictionary<uint, string>();
-		object jsonBonuses = benefits.GetValue("bonuses");
-		SimpleJson.JSONNode bonusesNode = jsonBonuses as SimpleJson.JSONNode;
+		SimpleJson.JSONNode bonusesNode = benefits.GetValue("bonuses") as SimpleJson.JSONNode;
 		if (bonusesNode != null)
 		{
 			using (IEnumerator<KeyValuePair<string, SimpleJson.JSONNode>> enumerator = bonusesNode.NodesWithKeys.GetEnumerator())
