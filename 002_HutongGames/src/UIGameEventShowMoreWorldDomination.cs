@@ -13,7 +13,7 @@ public class UIGameEventShowMoreWorldDomination : MonoBehaviour
 	private static Regex digitsOnly = new Regex(@"[^\d]");
 
 	private WorldDominationEvent m_activeEvent;
-	private bool isHack = false;
+	private bool isFilled = false;
 
 	void Awake()
 	{
@@ -21,10 +21,10 @@ public class UIGameEventShowMoreWorldDomination : MonoBehaviour
 
 	void OnEnable()
 	{
-		// isHack stays true after either Display call, so a fill made right before enabling is not
+		// isFilled stays true after either Display call, so a fill made right before enabling is not
 		// redone here; the saved event is only replayed when the panel is re-enabled without a
 		// fresh call.
-		if (!isHack && m_activeEvent != null)
+		if (!isFilled && m_activeEvent != null)
 		{
 			DisplayRegions(m_activeEvent);
 		}
@@ -71,7 +71,7 @@ public class UIGameEventShowMoreWorldDomination : MonoBehaviour
 
 		// Saved so OnEnable can rebuild the contested list later.
 		m_activeEvent = activeEvent;
-		isHack = true;
+		isFilled = true;
 
 		foreach (Region region in Game.Instance.RegionsWorldDomination)
 		{
@@ -92,7 +92,7 @@ public class UIGameEventShowMoreWorldDomination : MonoBehaviour
 
 	public void DisplayRequirements(string key, WorldDominationEvent activeEvent)
 	{
-		isHack = true;
+		isFilled = true;
 		ClearList(table.gameObject);
 		List<string> list = new List<string>();
 		if (activeEvent.RequirementCategory.TryGetValue(key, out list))
@@ -141,6 +141,6 @@ public class UIGameEventShowMoreWorldDomination : MonoBehaviour
 			NGUITools.Destroy(table.transform.GetChild(0).gameObject);
 		}
 
-		isHack = false;
+		isFilled = false;
 	}
 }
